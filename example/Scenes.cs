@@ -25,10 +25,15 @@ public static class Scenes
 		return go;
 	}
 
-	/// <summary>The first screen: the development lock with its seven touch spots in a row.</summary>
+	/// <summary>
+	/// The first screen: GameControl (kept across scenes), the store start-up with the game's
+	/// catalogue, and the development lock with its seven touch spots in a row.
+	/// </summary>
 	public static DevelopmentLock LockScreen()
 	{
 		MainCamera();
+		new GameObject("GameControl").AddComponent<GameControl>();
+		new GameObject("SoomlaInit").AddComponent<SoomlaInit>();
 		DevelopmentLock devLock = new GameObject("DevelopmentLock").AddComponent<DevelopmentLock>();
 		for (int i = 0; i < 7; i++)
 		{

@@ -49,7 +49,11 @@ namespace UnityEngine
 		/// <summary>Empties the engine: no objects, no assets, time and input back to zero.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in objects.ToArray()) go.destroyed = true;
+			foreach (GameObject go in objects.ToArray())
+			{
+				foreach (Component c in go.components) c.destroyed = true;
+				go.destroyed = true;
+			}
 			objects.Clear(); toDestroy.Clear(); coroutines.Clear(); deferred.Clear(); resources.Clear();
 			touching.Clear(); visible.Clear(); Errors.Clear();
 			deferring = creatingAssets = frame = 0;
