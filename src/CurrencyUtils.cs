@@ -26,4 +26,23 @@ public class CurrencyUtils {
 		float money = ScoreToMoney (score);
 		return Mathf.RoundToInt (Mathf.Pow (a * money, b));
 	}
+
+	/// <summary>
+	/// Buys a store item: in lettuces when it has a lettuce price, else in coins. When the balance
+	/// covers the price, the item is granted, the price taken and the game saved; otherwise
+	/// nothing happens and false is returned.
+	/// </summary>
+	public static bool Buy(int money, int gems, System.Action grant)
+	{
+		bool lettuces = gems > 0;
+		if (Soomla.Store.StoreInventory.GetItemBalance (lettuces ? "currency_lettuce" : "currency_coin") < (lettuces ? gems : money))
+			return false;
+		grant ();
+		if (lettuces)
+			GameControl.control.BuyWithLettuces (gems);
+		else
+			GameControl.control.BuyWithCoins (money);
+		GameControl.control.Save ();
+		return true;
+	}
 }

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// The buy button of an object slot: a tap buys the slot when the balance covers its price; a
+/// coin shortfall opens the CoinsNeeded popup instead.
+/// </summary>
+public class BuyObjectArray : MonoBehaviour {
+
+	public SelectObjectArrayIndex data;
+	public GameObject coinsNeeded;
+	private Vector2 dragposition;
+
+	void OnMouseDown()
+	{
+		dragposition = Camera.main.WorldToViewportPoint(gameObject.transform.position);
+	}
+
+	void OnMouseUp()
+	{
+		// Only a tap acts, not a drag of the row.
+		if (Mathf.Abs(dragposition.x - Camera.main.WorldToViewportPoint(gameObject.transform.position).x) < 0.01 && !data.isOwned())
+		{
+			if (!CurrencyUtils.Buy(data.getMoney(), data.getGems(), Grant) && data.getGems() == 0)
+			{
+				Vector3 pos = Camera.main.transform.position;
+				pos.z = -9;
+				CoinsNeeded popup = ((GameObject)Instantiate(coinsNeeded, pos, Quaternion.identity)).GetComponent<CoinsNeeded>();
+				popup.boascr = this;
+				popup.SetVariables(data.getMoney(), 2);
+			}
+		}
+	}
+
+	private void Grant()
+	{
+		GameControl.control.objectsGuarimba[data.index].setOwned(true);
+		data.setOwned(true);
+	}
+}
