@@ -25,10 +25,12 @@ public class GameLogic : MonoBehaviour {
 	private GameObject menu;
 
 	/// <summary>
-	/// Waves are set up here, before EnemyTimer's Start sums their durations.
+	/// The house's health and the waves are set up here, before other scripts' Start reads them
+	/// (EnemyTimer sums the wave durations).
 	/// </summary>
 	void Awake ()
 	{
+		house.GetComponent<Health>().setInitHealth(1000);
 		WaveManagerData.WaveEnemiesData[] data = WaveManagerData.getWaveEnemies();
 		for (int i = 0; i < waves_array.Length; i++)
 		{

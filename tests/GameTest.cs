@@ -15,6 +15,7 @@ public abstract class GameTest : IDisposable
 		UnityEngine.Advertisements.Advertisement.Reset();
 		FB.Reset();
 		Host.DataPath = Directory.CreateTempSubdirectory("game-test").FullName;
+		Scenes.ProjectSettings();
 	}
 
 	public virtual void Dispose()

@@ -57,7 +57,7 @@ namespace UnityEngine
 		public bool enabled = true;
 		public int sortingOrder;
 		public int sortingLayerID;
-		Material m_Material;
+		Material m_Material = new Material { name = "Sprites-Default" };
 		[NonSerialized] bool ownMaterial;
 
 		/// <summary>As in the engine, reading the material gives this renderer its own copy.</summary>

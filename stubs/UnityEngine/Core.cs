@@ -91,6 +91,18 @@ namespace UnityEngine
 			return null;
 		}
 		public T AddComponent<T>() where T : Component { return (T)Host.Attach(this, typeof(T)); }
+		public Component AddComponent(Type type) { return Host.Attach(this, type); }
+		public Component GetComponent(Type type)
+		{
+			foreach (Component c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
+			return null;
+		}
+		public T[] GetComponents<T>() where T : Component
+		{
+			List<T> found = new List<T>();
+			foreach (Component c in components) if (c is T && !c.destroyed) found.Add((T)c);
+			return found.ToArray();
+		}
 		public T GetComponentInChildren<T>() where T : Component
 		{
 			T[] all = GetComponentsInChildren<T>();

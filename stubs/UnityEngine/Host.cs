@@ -101,6 +101,14 @@ namespace UnityEngine
 		/// <summary>A press and a release at a world point, a frame each.</summary>
 		public static void Tap(Vector3 world) { Press(world); Step(); Release(); Step(); }
 		public static void Tap(GameObject go) { Tap(go.transform.position); }
+		/// <summary>A press at one world point, a drag to another and a release there.</summary>
+		public static void Drag(Vector3 from, Vector3 to)
+		{
+			Press(from); Step();
+			MoveTo(Vector3.Lerp(from, to, 0.5f)); Step();
+			MoveTo(to); Step();
+			Release(); Step();
+		}
 
 		// ---- time ----
 		public static void Step(float dt = 1 / 30f)
@@ -530,7 +538,12 @@ namespace UnityEngine
 				if (b.Contains(origin)) t = 0;
 				else if (direction.x == 0 && direction.y == 0) continue;
 				else if (!Slab(origin, direction, b, out t) || t > distance) continue;
-				if (t < bestT) { bestT = t; best = new RaycastHit2D(c, origin + direction * t, t); }
+				// Equally near hits go to the collider nearest the camera.
+				if (t < bestT || t == bestT && c.transform.position.z < best.transform.position.z)
+				{
+					bestT = t;
+					best = new RaycastHit2D(c, origin + direction * t, t);
+				}
 			}
 			return best;
 		}
