@@ -80,7 +80,11 @@ public class LevelScene
 		deselect.retireButton = retire;
 		deselect.enabled = false;
 
-		GameObject barEnemy = new GameObject("EnergyBarEnemy");
+		GameObject barEnemy = new GameObject("EnergyBarEnemy"), fill = new GameObject("EnergyFill");
+		fill.AddComponent<SpriteRenderer>();
+		fill.transform.SetParent(barEnemy.transform, false);
+		barEnemy.AddComponent<EnergyBar>().energy = fill;
+		barEnemy.AddComponent<EnergyBarPos>();
 		Popular popular = new GameObject("Popular").AddComponent<Popular>();
 		popular.energybarEnemy = barEnemy;
 		popular.waveMessage = s.waveMessage;
@@ -119,6 +123,11 @@ public class LevelScene
 		GameObject heroes = new GameObject("GuarimberosButtons"), items = new GameObject("ItemsButtons");
 		heroes.transform.SetParent(buttons.transform, false);
 		items.transform.SetParent(buttons.transform, false);
+		foreach (GameObject group in new[] { heroes, items })
+		{
+			group.AddComponent<ScreenRelativePosition>().screenEdge = ScreenRelativePosition.ScreenEdge.TOP_LEFT;
+			group.AddComponent<HideButtonsGroup>();
+		}
 		Material active = new Material { name = "active" }, inactive = new Material { name = "inactive" };
 		for (int i = 0; i < 7; i++)
 		{

@@ -106,6 +106,8 @@ public static class Prefabs
 			go.AddComponent<AudioSource>();
 			IncomeShoot food = go.AddComponent<IncomeShoot>();
 			food.lifeTime = 8; food.income = 25;
+			go.AddComponent<DestroyAnimation>();
+			go.AddComponent<Clips>().Add("touch", 1, 0.5f, 0.49f, "Destroy");
 			Wire(go);
 		});
 	}
@@ -134,8 +136,8 @@ public static class Prefabs
 			go.AddComponent<YaxisPosition>().pos = (float[])Lanes.Clone();
 			go.AddComponent(heroData[index]);
 			go.AddComponent<Clips>()
-				.Add(2, 0.6f, 0.3f, "InstantiateProyectile", 0.59f, "SetIdleState")
-				.Add(3, 0.8f, 0.4f, "HitEnemy");
+				.Add("state", 2, 0.6f, 0.3f, "InstantiateProyectile", 0.59f, "SetIdleState")
+				.Add("state", 3, 0.8f, 0.4f, "HitEnemy");
 		});
 	}
 
@@ -158,6 +160,7 @@ public static class Prefabs
 			go.collider2D.enabled = false;
 			go.AddComponent<Health>(); go.AddComponent<Hurt>(); go.AddComponent<EnemyMove>();
 			go.AddComponent<EnemyHit>(); go.AddComponent<EnemyStats>(); go.AddComponent<EnterToWarZone>();
+			go.AddComponent<EnergyBarEnemy>();
 			if (shooter) Disabled<EnemyShoot>(go).projectile = projectile;
 			Disabled<Retire>(go).speed = 2;
 			go.AddComponent<Index>().store_index = index + 1;
@@ -167,9 +170,9 @@ public static class Prefabs
 			go.AddComponent<YaxisPosition>().pos = index == 6 ? new[] { Lanes[1], Lanes[3] } : lanes;
 			go.AddComponent(enemyData[index]);
 			go.AddComponent<Clips>()
-				.Add(1, 0.5f, 0.49f, "Steps")
-				.Add(2, 1f, 0.5f, "HitGuarimbero")
-				.Add(4, 0.8f, 0.4f, "InstantiateProyectile", 0.79f, "SetIdleState");
+				.Add("state", 1, 0.5f, 0.49f, "Steps")
+				.Add("state", 2, 1f, 0.5f, "HitGuarimbero")
+				.Add("state", 4, 0.8f, 0.4f, "InstantiateProyectile", 0.79f, "SetIdleState");
 		});
 	}
 

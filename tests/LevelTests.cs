@@ -1,40 +1,311 @@
 using UnityEngine;
 using Xunit;
 
+// J19-J31: a campaign level built as its scene holds it (example/LevelScene.cs).
 public class LevelTests : GameTest
 {
 	LevelScene level;
+	static GameControl Control { get { return GameControl.control; } }
 
-	void StartLevel(int number, int waves)
+	void StartLevel(int number, int waves, System.Action extra = null)
 	{
 		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
-		GameControl.control.setCurrentLevel(number);
+		Control.setCurrentLevel(number);
 		for (int i = 0; i < 2; i++)
 		{
-			GameControl.control.guarimberos[i].setName(Prefabs.HeroNames[i]);
-			GameControl.control.guarimberos[i].setFoodToEat(i == 0 ? 70 : 100);
-			GameControl.control.guarimberos[i].setCooldown(5);
-			GameControl.control.guarimberos[i].setStoreIndex(i);
+			Control.guarimberos[i].setName(Prefabs.HeroNames[i]);
+			Control.guarimberos[i].setFoodToEat(i == 0 ? 70 : 100);
+			Control.guarimberos[i].setCooldown(5);
+			Control.guarimberos[i].setStoreIndex(i);
 		}
 		Prefabs.RegisterResources();
-		Host.Scene(() => level = LevelScene.Build(waves));
+		Soomla.Store.SoomlaStore.Initialize(new GuarimbaStoreAssets());
+		Host.Scene(() => { level = LevelScene.Build(waves); if (extra != null) extra(); });
 		Host.Step();
 		level.ZoomDone();
 		Host.Run(1);
 	}
 
-	[Fact]
-	public void ALevelRunsItsWavesToTheEnd()
+	bool Place(int slot, int column, int lane)
 	{
-		StartLevel(1, 3);
-		level.energy.energy = 1000;
-		for (int lane = 0; lane < 5; lane++)
+		int before = level.energy.energy;
+		Host.Drag(level.heroButtons[slot].transform.position, LevelScene.TilePosition(column, lane));
+		return level.energy.energy != before;
+	}
+
+	GameObject Spawn(EnemiesSet.Enemy enemy, float x, int lane)
+	{
+		GameObject prefab = EnemiesSet.control.getEnemy(enemy);
+		return (GameObject)Object.Instantiate(prefab, new Vector3(x, Prefabs.Lanes[lane], -5), Quaternion.identity);
+	}
+
+	GameObject UnitOn(int column, int lane) { return level.tiles[column, lane].Tower; }
+
+	[Fact]
+	public void TheIntroStartsTheLevelAndTheTitleFades()
+	{
+		Host.Language = SystemLanguage.Spanish;
+		TextMesh title = null;
+		StartLevel(5, 3, () =>
 		{
-			Host.Drag(level.heroButtons[1].transform.position, LevelScene.TilePosition(2, lane));
-			Host.Run(6);
+			title = new GameObject("LevelName").AddComponent<TextMesh>();
+			Prefabs.Wire(title.gameObject.AddComponent<LevelName>().gameObject);
+		});
+		Assert.True(level.logic.enabled);
+		Assert.True(level.logic.Buttons.activeSelf);
+		Assert.True(level.zoom.tileholder.activeSelf);
+		Assert.Equal("Nivel 5", title.text);
+		Host.Run(5);
+		Assert.True(title != null);
+		Host.Run(2);
+		Assert.True(title == null);
+	}
+
+	[Fact]
+	public void AHeroIsPlacedOnAFreeTileForItsFoodAndItsButtonCoolsDown()
+	{
+		StartLevel(2, 3);
+		level.energy.energy = 100;
+		Assert.True(Place(0, 1, 2));
+		Assert.Equal(30, level.energy.energy);
+		GameObject cacerola = UnitOn(1, 2);
+		Assert.True(cacerola.transform.position.x < -9);
+		Host.Run(4);
+		Assert.Equal(LevelScene.Columns[1], cacerola.transform.position.x, 2);
+		Assert.Equal(1, Control.guarimberoStore[0].getTimesCreated());
+		Assert.Equal(70, Control.achievements.getFoodConsumed());
+
+		// Too little food: nothing placed, the energy shows "left"; a taken tile refuses too.
+		level.energy.energy = 150;
+		Host.Run(5);
+		Assert.False(Place(0, 1, 2));
+		level.energy.energy = 50;
+		Assert.False(Place(1, 0, 0));
+		Assert.True(level.energy.anim.GetBool("left"));
+		Assert.Null(UnitOn(0, 0));
+	}
+
+	[Fact]
+	public void FoodComesEveryTenSecondsAndATapOrAKillAddsEnergy()
+	{
+		StartLevel(2, 3);
+		level.energy.energy = 70;
+		Place(0, 0, 2);
+		Host.Run(4);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Income"));
+		Host.Run(9);
+		GameObject food = Assert.Single(GameObject.FindGameObjectsWithTag("Income"));
+		Host.Tap(food.transform.position);
+		Assert.Equal(25, level.energy.energy);
+		Assert.Equal(25, Control.achievements.getFoodCreated());
+
+		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, 5, 0);
+		Host.Step();
+		enemy.GetComponent<Health>().ReceiveDamage(400);
+		Assert.Equal(50, level.energy.energy);
+		Assert.Equal(3, enemy.GetComponent<Animator>().GetInteger("state"));
+	}
+
+	[Fact]
+	public void AShooterFiresAtAnEnemyInItsLaneAtItsCooldown()
+	{
+		StartLevel(2, 3);
+		level.energy.energy = 100;
+		Place(1, 2, 1);
+		Host.Run(4);
+		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, LevelScene.Columns[2] + 5, 1);
+		enemy.GetComponent<EnemyMove>().enabled = false;
+		Host.Run(1);
+		Assert.Equal(1, Control.guarimberoStore[1].getShootsGiven());
+		Host.Run(3.5f);
+		Assert.Equal(1, Control.guarimberoStore[1].getShootsGiven());
+		Host.Run(1);
+		Assert.Equal(2, Control.guarimberoStore[1].getShootsGiven());
+		Host.Run(1);
+		Assert.True(enemy.GetComponent<Health>().getHealth() < 380);
+	}
+
+	[Fact]
+	public void EnemiesWalkInHitTheFirstHeroAndAKilledHeroFreesItsTile()
+	{
+		StartLevel(2, 3);
+		level.energy.energy = 70;
+		Place(0, 2, 3);
+		Host.Run(4);
+		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, 9, 3);
+		Host.Run(0.5f);
+		Assert.False(enemy.collider2D.enabled);
+		Assert.True(Host.RunUntil(() => enemy.collider2D.enabled, 30 * 60));
+		GameObject hero = UnitOn(2, 3);
+		Assert.True(Host.RunUntil(() => enemy.GetComponent<Animator>().GetInteger("state") == 2, 30 * 120));
+		Assert.True(enemy.transform.position.x > hero.transform.position.x);
+		Assert.True(Host.RunUntil(() => hero.GetComponent<Health>() == null, 30 * 30));
+		Host.Step();
+		Assert.False(level.tiles[2, 3].isTaken);
+		Assert.Equal(1, Control.guarimberoStore[0].getTimesTired());
+		Host.Run(5);
+		Assert.True(hero == null);
+	}
+
+	[Fact]
+	public void ADefeatedEnemyWalksOffAndIsDestroyedPastTheEdge()
+	{
+		StartLevel(2, 3);
+		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, 0, 2);
+		Host.Step();
+		enemy.GetComponent<Health>().ReceiveDamage(400);
+		Host.Run(3);
+		Assert.True(enemy.transform.position.x > 0);
+		Assert.True(enemy.transform.localScale.x < 0);
+		Assert.True(Host.RunUntil(() => enemy == null, 30 * 30));
+		Assert.Equal(1, Control.achievements.total_enemies_tired());
+	}
+
+	[Fact]
+	public void ASelectedHeroIsWithdrawnForHalfItsPriceByHealth()
+	{
+		StartLevel(2, 3);
+		level.energy.energy = 100;
+		Place(1, 1, 4);
+		Host.Run(4);
+		GameObject hero = UnitOn(1, 4);
+		RetireGuarimbero retire = level.retireButton.GetComponent<RetireGuarimbero>();
+		Host.Tap(hero.transform.position);
+		Assert.Same(level.tiles[1, 4], retire.getSelectedTile());
+		Host.Tap(LevelScene.TilePosition(1, 4));
+		Assert.Null(retire.getSelectedTile());
+
+		// Nothing selected: the retire button does nothing.
+		Host.Tap(level.retireButton);
+		Assert.NotNull(hero.GetComponent<Health>());
+		Host.Tap(LevelScene.TilePosition(1, 4));
+		hero.GetComponent<Health>().ReceiveDamage(275 / 2f);
+		Host.Tap(level.retireButton);
+		Assert.Equal(25, level.energy.energy);
+		Assert.False(level.tiles[1, 4].isTaken);
+		Assert.Equal(1, Control.achievements.total_guarimberos_retired());
+		Assert.True(Host.RunUntil(() => hero == null, 30 * 20));
+	}
+
+	[Fact]
+	public void AnEnemyHealthBarFollowsTheTappedEnemyAndItsColour()
+	{
+		StartLevel(2, 3);
+		GameObject fill = GameObject.Find("Popular").GetComponent<Popular>().energybarEnemy.GetComponent<EnergyBar>().energy;
+		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, LevelScene.Columns[0], 0);
+		enemy.GetComponent<EnemyMove>().enabled = false;
+		Host.Step();
+		enemy.GetComponent<Health>().ReceiveDamage(190);
+		enemy.collider2D.enabled = true;
+		Host.Tap(enemy);
+		Host.Step();
+		Assert.Equal(0.5f, fill.transform.localScale.x, 2);
+		Assert.Equal(new Color(1, 0.5f / 0.7f, 0, 1).ToString(), fill.GetComponent<SpriteRenderer>().color.ToString());
+	}
+
+	[Fact]
+	public void ALevelIsWonWhenEveryEnemyIsBackAndTheMenuPaysOnce()
+	{
+		StartLevel(2, 3);
+		level.logic.setTotalEnemies(2);
+		level.logic.addEnemyLifeTime(8); level.logic.addEnemyRetired(10);
+		level.logic.addEnemyLifeTime(12); level.logic.addEnemyRetired(14);
+		Assert.True(Host.RunUntil(() => GameObject.Find("WinMenu(Clone)") != null, 30 * 5));
+		Stars stars = GameObject.Find("WinMenu(Clone)").GetComponent<Stars>();
+		Host.Run(3);
+		// Average lifetime 10 s: 1000·15/10 = 1500, the three-star score of level 2.
+		Assert.Equal(1500, stars.getScore());
+		Assert.Equal("144", stars.coinsMesh.text);
+		Assert.Equal(LevelScores.getLevelScore(2).GetTotalLettucesToEarn().ToString(), stars.lettucesMesh.text);
+		Host.Fire(stars.gameObject, "StarsAwarded");
+		Assert.Equal(3, stars.anim.GetInteger("stars"));
+		Assert.True(Control.levels[2].isCompleted());
+		Assert.Equal(144, StoreBalance("currency_coin"));
+		Assert.False(level.logic.Buttons.activeSelf);
+	}
+
+	static int StoreBalance(string id) { return Soomla.Store.StoreInventory.GetItemBalance(id); }
+
+	[Fact]
+	public void ALevelIsLostWhenTheHouseFallsAndTheMenuPaysTheKills()
+	{
+		StartLevel(2, 3);
+		for (int i = 0; i < 3; i++)
+		{
+			GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, 0, i);
+			Host.Step();
+			enemy.GetComponent<Health>().ReceiveDamage(400);
 		}
-		bool ended = Host.RunUntil(() => GameObject.Find("WinMenu(Clone)") != null || GameObject.Find("LoseMenu(Clone)") != null, 30 * 600);
-		System.Console.WriteLine("house " + level.house.alive + " energy " + level.energy.energy);
-		Assert.True(ended);
+		level.house.GetComponent<Health>().ReceiveDamage(1000);
+		Assert.True(Host.RunUntil(() => GameObject.Find("LoseMenu(Clone)") != null, 30 * 5));
+		Host.Step();
+		Assert.Equal("30", GameObject.Find("LoseMenu(Clone)").GetComponent<LoseMenuControl>().coinsEarnedTxt.text);
+		Assert.Equal(30, StoreBalance("currency_coin"));
+		Assert.Null(GameObject.Find("WinMenu(Clone)"));
+	}
+
+	[Fact]
+	public void APauseFreezesTheBoardAndShiftsEnemyLifetimes()
+	{
+		StartLevel(2, 3);
+		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, 6, 2);
+		Host.Run(2);
+		float start = enemy.GetComponent<EnemyStats>().getStartTime();
+		Host.Tap(level.pauseButton);
+		Assert.True(level.pauseButton.GetComponent<PauseMenu>().paused);
+		Assert.False(enemy.GetComponent<EnemyMove>().enabled);
+		Vector3 frozen = enemy.transform.position;
+		level.energy.energy = 100;
+		Assert.False(Place(1, 0, 1));
+		Host.Run(12);
+		Assert.Equal(frozen.x, enemy.transform.position.x, 3);
+		Host.Tap(GameObject.Find("Continue").transform.position);
+		Assert.True(enemy.GetComponent<EnemyMove>().enabled);
+		Assert.Equal(start + 12, enemy.GetComponent<EnemyStats>().getStartTime(), 0);
+	}
+
+	[Fact]
+	public void ARestartClearsTheBoardAndRestoresTheStartingEnergy()
+	{
+		StartLevel(2, 3);
+		Place(0, 0, 0);
+		Spawn(EnemiesSet.Enemy.ROLITRANCO, 6, 2);
+		Host.Run(17);
+		Host.Tap(level.pauseButton);
+		Host.Tap(GameObject.Find("Restart").transform.position);
+		Host.Step();
+		Assert.Equal(LevelScene.StartEnergy, level.energy.energy);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemy"));
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Guarimbero"));
+		Assert.False(level.tiles[0, 0].isTaken);
+		Assert.Equal(0, level.waves[0].getNumOut());
+		Assert.False(level.pauseButton.GetComponent<PauseMenu>().paused);
+	}
+
+	[Fact]
+	public void TheWavesOfTheLevelDataRunInTurnAndTheTimerSumsThem()
+	{
+		EnemyTimer timer = null;
+		StartLevel(3, 3, () =>
+		{
+			GameObject go = new GameObject("EnemyTimer");
+			timer = go.AddComponent<EnemyTimer>();
+			timer.sp1 = Wiring.Sprite("bar1"); timer.sp1.sprite = new Sprite("bar", 10, 1);
+			timer.sp2 = Wiring.Sprite("bar2");
+			timer.boss1 = Wiring.Sprite("boss1"); timer.boss2 = Wiring.Sprite("boss2");
+			timer.timer = new GameObject("marker");
+			timer.gamelogic = level.logic;
+			timer.bosses = go.AddComponent<TableBossLevel>();
+		});
+		Assert.Equal(8, level.logic.getTotalEnemies());
+		Assert.Equal(81, level.waves[0].WaveDuration() + level.waves[1].WaveDuration() + level.waves[2].WaveDuration());
+		Host.Run(50.5f);
+		Assert.Equal(5 - 51.5f / 101 * 10, timer.timer.transform.position.x, 1);
+		Assert.Equal(2, level.waves[0].getNumOut());
+		Assert.Equal(2, level.waves[1].getNumOut());
+		Assert.Equal(0, level.waves[2].getNumOut());
+		Host.Run(8 + 6 * 4);
+		Assert.Equal(4, level.waves[2].getNumOut());
+		Assert.Equal(8, GameObject.FindGameObjectsWithTag("Enemy").Length);
 	}
 }
