@@ -61,6 +61,7 @@ namespace UnityEngine
 			Input.mousePosition = lastMouse = Vector3.zero;
 			Time.timeScale = 1; Time.deltaTime = Time.time = Time.timeSinceLevelLoad = 0;
 			Application.loadedLevelName = "";
+			Language = SystemLanguage.English;
 			LoadScene = null;
 		}
 
