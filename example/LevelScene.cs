@@ -11,21 +11,32 @@ public class LevelScene
 {
 	/// <summary>Tile columns; each holds one tile per lane.</summary>
 	public static readonly float[] Columns = { -5f, -3.75f, -2.62f };
+	/// <summary>Clean Da City fills its board with 30 pieces, so it has more tiles.</summary>
+	public static readonly float[] CleanColumns = { -6f, -4.5f, -3f, -1.5f, 0f, 1.5f, 3f, 4.5f };
 	public const int StartEnergy = 500;
 
+	public enum Mode { Campaign, Resistance, CleanDaCity }
+
 	public GameLogic logic;
+	public GamelogicResistance resistance;
+	public GamelogicCleanDaCity clean;
 	public Energy energy;
 	public HouseAnimation house;
 	public WaveManager[] waves;
 	public DragToTile[] heroButtons = new DragToTile[7];
 	public DragToTile[] itemButtons = new DragToTile[7];
 	public ZoomIn zoom;
-	public TileTaken[,] tiles = new TileTaken[3, 5];
+	public TileTaken[,] tiles;
 	public GameObject retireButton, pauseButton, waveMessage;
 
 	public static Vector3 TilePosition(int column, int lane) { return new Vector3(Columns[column], Prefabs.Lanes[lane], 0); }
 
-	public static LevelScene Build(int waveCount)
+	/// <summary>
+	/// The level scene of a mode: the campaign's GameLogic with a WaveManager per wave; resistance's
+	/// GamelogicResistance and ResistanceWave with one WaveManager; Clean Da City's
+	/// GamelogicCleanDaCity with its garbage and time bonus, and the tiles shown from the start.
+	/// </summary>
+	public static LevelScene Build(int waveCount, Mode mode = Mode.Campaign)
 	{
 		LevelScene s = new LevelScene();
 		GameObject camera = Scenes.MainCamera();
@@ -64,12 +75,49 @@ public class LevelScene
 			s.waves[i].enemy_pos = WaveManager.EnemyPosition.p5;
 			wave.SetActive(false);
 		}
-		s.logic = logic.AddComponent<GameLogic>();
-		s.logic.enabled = false;
-		s.logic.waves_array = s.waves;
-		s.logic.house = s.house;
-		s.logic.winMenuPrefab = WinMenu();
-		s.logic.loseMenuPrefab = LoseMenu();
+		if (mode == Mode.Campaign)
+		{
+			s.logic = logic.AddComponent<GameLogic>();
+			s.logic.enabled = false;
+			s.logic.waves_array = s.waves;
+			s.logic.house = s.house;
+			s.logic.winMenuPrefab = WinMenu();
+			s.logic.loseMenuPrefab = LoseMenu();
+		}
+		else if (mode == Mode.Resistance)
+		{
+			ResistanceWave waves = logic.AddComponent<ResistanceWave>();
+			waves.enabled = false;
+			waves.strings_waves_lang = new[] { "Wave", "Oleada" };
+			s.resistance = logic.AddComponent<GamelogicResistance>();
+			s.resistance.enabled = false;
+			s.resistance.currentWave = s.waves[0];
+			s.resistance.WaveMessage = s.waveMessage.GetComponent<AudioSource>();
+			s.resistance.resistanceWave = waves;
+			s.resistance.house = s.house;
+			s.resistance.tanqueta = set.enemies[6];
+			s.resistance.recordMenu = Host.Prefab("RecordMenu", menu =>
+			{
+				menu.AddComponent<RecordPoints>();
+				menu.AddComponent<SpriteRenderer>();
+				ResistanceMedal medal = menu.AddComponent<ResistanceMedal>();
+				medal.medals = new Sprite[13];
+				for (int i = 0; i < 13; i++) medal.medals[i] = new Sprite("medal" + i, 1, 1);
+				medal.best_of_best = new Sprite("best_of_best", 1, 1);
+				Prefabs.Wire(menu);
+			});
+		}
+		else
+		{
+			s.clean = logic.AddComponent<GamelogicCleanDaCity>();
+			s.clean.objects = new[] { Garbage("garbage", go => go.AddComponent<ObjectClickCleanDaCity>()) };
+			s.clean.time_Bonus_Prefab = Garbage("time_bonus", go => go.AddComponent<TimeBonusCleanDaCity>());
+			s.clean.cleanMessage = new GameObject("CleanMessage");
+			s.clean.cleanMessage.AddComponent<Animator>();
+			s.clean.cleanMessage.SetActive(false);
+			s.clean.winMenuPrefab = WinMenu();
+			s.clean.loseMenuPrefab = Host.Prefab("LoseMenu", go => Prefabs.Wire(go.AddComponent<LoseMenuControlMinimalScore>().gameObject));
+		}
 		logic.AddComponent<RestartGame>();
 		Prefabs.Wire(logic);
 
@@ -104,10 +152,12 @@ public class LevelScene
 		setTower.drop_object_audio = camera.AddComponent<AudioSource>();
 
 		GameObject holder = new GameObject("TileHolder");
-		for (int column = 0; column < Columns.Length; column++)
+		float[] columns = mode == Mode.CleanDaCity ? CleanColumns : Columns;
+		s.tiles = new TileTaken[columns.Length, 5];
+		for (int column = 0; column < columns.Length; column++)
 			for (int lane = 0; lane < 5; lane++)
 			{
-				GameObject tile = Scenes.Button("Tile" + column + lane, TilePosition(column, lane), 1.1f, 1.4f);
+				GameObject tile = Scenes.Button("Tile" + column + lane, new Vector3(columns[column], Prefabs.Lanes[lane], 0), 1.1f, 1.4f);
 				tile.tag = "Tile";
 				tile.transform.SetParent(holder.transform, true);
 				tile.AddComponent<SpriteRenderer>().enabled = false;
@@ -117,7 +167,7 @@ public class LevelScene
 				select.retireButton = retire;
 				select.energybarEnemy = barEnemy;
 			}
-		holder.SetActive(false);
+		holder.SetActive(mode == Mode.CleanDaCity);
 
 		GameObject buttons = new GameObject("Buttons");
 		GameObject heroes = new GameObject("GuarimberosButtons"), items = new GameObject("ItemsButtons");
@@ -134,7 +184,9 @@ public class LevelScene
 			s.heroButtons[i] = Button(heroes, "Guarimbero" + (i + 1), new Vector3(-7.5f + 1.4f * i, 4.2f, -5), i, setTower, active, inactive, false);
 			s.itemButtons[i] = Button(items, "Item" + (i + 1), new Vector3(-7.5f + 1.4f * i, 3.1f, -5), i, setTower, active, inactive, true);
 		}
-		s.logic.Buttons = buttons;
+		if (s.logic) s.logic.Buttons = buttons;
+		if (s.resistance) s.resistance.Buttons = buttons;
+		if (s.clean) s.clean.Buttons = buttons;
 		buttons.SetActive(false);
 
 		GameObject label = new GameObject("EnergyLabel");
@@ -147,6 +199,9 @@ public class LevelScene
 		s.zoom = new GameObject("ZoomIn").AddComponent<ZoomIn>();
 		s.zoom.background = deselect;
 		s.zoom.gamelogic = s.logic;
+		s.zoom.gamelogicResistance = s.resistance;
+		s.zoom.gamelogicCleanDaCity = s.clean;
+		if (s.resistance) s.zoom.resistanceWave = s.resistance.resistanceWave;
 		s.zoom.tileholder = holder;
 		return s;
 	}
@@ -172,12 +227,31 @@ public class LevelScene
 		return drag;
 	}
 
+	/// <summary>The win menu, shared by the campaign (Stars) and Clean Da City (StarsCleanScene).</summary>
 	static GameObject WinMenu()
 	{
 		return Host.Prefab("WinMenu", go =>
 		{
 			go.AddComponent<Animator>();
+			go.AddComponent<StarsCleanScene>().enabled = false;
 			go.AddComponent<Stars>();
+			Prefabs.Wire(go);
+		});
+	}
+
+	/// <summary>A piece of Clean Da City's board: tapped away, it plays its animation and goes.</summary>
+	static GameObject Garbage(string name, System.Action<GameObject> build)
+	{
+		return Host.Prefab(name, go =>
+		{
+			go.tag = "Guarimbero";
+			go.AddComponent<SpriteRenderer>();
+			go.AddComponent<BoxCollider2D>();
+			go.AddComponent<Animator>().enabled = false;
+			go.AddComponent<YaxisPosition>().pos = (float[])Prefabs.Lanes.Clone();
+			go.AddComponent<DestroyAnimation>();
+			go.AddComponent<Clips>().Add("state", 0, 0.5f, 0.3f, "Destroy");
+			build(go);
 			Prefabs.Wire(go);
 		});
 	}

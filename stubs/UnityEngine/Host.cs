@@ -589,7 +589,8 @@ namespace UnityEngine
 		{
 			GameObject best = null;
 			foreach (Collider2D c in Colliders())
-				if (c.go.layer != 2 && c.bounds.Contains(point) && (best == null || c.transform.position.z < best.transform.position.z))
+				// Nearest the camera; of equally near ones, the last created (drawn on top).
+				if (c.go.layer != 2 && c.bounds.Contains(point) && (best == null || c.transform.position.z <= best.transform.position.z))
 					best = c.go;
 			return best;
 		}
