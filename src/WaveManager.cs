@@ -55,11 +55,11 @@ public class WaveManager : MonoBehaviour {
 	/// Walks the cumulative percentages until random falls within one; percentages must sum above
 	/// the random value or the index runs past the array.
 	/// </summary>
-	private int GetEnemyIndex(int index, int random, int probabilitySum){
+	private int GetEnemyIndex(int index, int random, float probabilitySum){
 		if (random <= enemies[index].getPercentageActual() + probabilitySum) {//revision value from the sum of sequential values
 			return index;
 		} else {
-			return GetEnemyIndex(index + 1,random, (int)enemies[index].getPercentageActual() + probabilitySum);//recursividad
+			return GetEnemyIndex(index + 1,random, enemies[index].getPercentageActual() + probabilitySum);//recursividad
 		}
 	}
 

@@ -67,6 +67,17 @@ public class ModeTests : GameTest
 	}
 
 	[Fact]
+	public void AResistanceWaveOfFractionalSharesAlwaysPicksAnEnemy()
+	{
+		StartMode(-1, LevelScene.Mode.Resistance);
+		level.resistance.resistanceWave.NewWave(9, level.waves[0]);
+		Random.seed = 7;
+		for (int i = 0; i < 300; i++) level.waves[0].InstantiateEnemy();
+		Assert.Empty(Host.Errors);
+		Assert.Equal(300, level.waves[0].getNumOut());
+	}
+
+	[Fact]
 	public void CleaningScoresAndBonusTimeDecideTheResult()
 	{
 		StartMode(12, LevelScene.Mode.CleanDaCity);
