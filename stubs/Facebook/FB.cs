@@ -1,5 +1,5 @@
 // Stand-in for the Facebook SDK 6.x (FB, FBResult, Facebook.*), a sign-in service: nothing goes to
-// a network. Init succeeds; Login signs in a local user whose first and last name the host sets;
+// a network; answers come in the next frame, as the SDK's do. Init succeeds; Login signs in a local user whose first and last name the host sets;
 // API answers "/me?fields=..." with that user's profile as JSON, a picture request with a blank
 // texture, and keeps a "me/photos" POST (image bytes and name) for the host to read.
 using System;
@@ -40,7 +40,7 @@ public static class FB
 	public static void Init(Facebook.InitDelegate onInitComplete, Facebook.HideUnityDelegate onHideUnity = null, string authResponse = null)
 	{
 		IsInitialized = true;
-		if (onInitComplete != null) onInitComplete();
+		if (onInitComplete != null) Host.Later(() => onInitComplete());
 	}
 
 	public static void ActivateApp() { AppActivations++; }
@@ -49,7 +49,7 @@ public static class FB
 	{
 		string error = TakeError();
 		if (error == null) IsLoggedIn = true;
-		if (callback != null) callback(new FBResult(error == null ? "{\"user_id\":\"" + UserId + "\"}" : "", error));
+		if (callback != null) Host.Later(() => callback(new FBResult(error == null ? "{\"user_id\":\"" + UserId + "\"}" : "", error)));
 	}
 
 	public static void API(string query, Facebook.HttpMethod method, Facebook.FacebookDelegate callback = null, Dictionary<string, string> formData = null)
@@ -69,7 +69,7 @@ public static class FB
 			result = new FBResult(JsonSerializer.Serialize(profile));
 		}
 		else result = new FBResult("", "Unsupported request " + query);
-		if (callback != null) callback(result);
+		if (callback != null) Host.Later(() => callback(result));
 	}
 
 	public static void API(string query, Facebook.HttpMethod method, Facebook.FacebookDelegate callback, WWWForm formData)
@@ -83,7 +83,8 @@ public static class FB
 			Photos.Add(new KeyValuePair<byte[], string>(image, name));
 		}
 		else if (error == null) error = "Unsupported request " + query;
-		if (callback != null) callback(new FBResult(error == null ? "{\"id\":\"" + Photos.Count + "\"}" : "", error));
+		FBResult answer = new FBResult(error == null ? "{\"id\":\"" + Photos.Count + "\"}" : "", error);
+		if (callback != null) Host.Later(() => callback(answer));
 	}
 
 	/// <summary>Signed out, not initialised, no photos (the host's part).</summary>

@@ -36,6 +36,10 @@ namespace UnityEngine
 		static Vector3 lastMouse;
 		static string pendingScene;
 		internal static int frame;
+		static List<Action> later = new List<Action>();
+
+		/// <summary>Runs an answer of an outside service in the next frame, as a network answer would come.</summary>
+		internal static void Later(Action answer) { later.Add(answer); }
 
 		/// <summary>Builds the scene with this name (or build index as text) when it is loaded.</summary>
 		public static Action<string> LoadScene;
@@ -55,7 +59,7 @@ namespace UnityEngine
 				go.destroyed = true;
 			}
 			objects.Clear(); toDestroy.Clear(); coroutines.Clear(); deferred.Clear(); resources.Clear();
-			touching.Clear(); visible.Clear(); Errors.Clear();
+			touching.Clear(); visible.Clear(); Errors.Clear(); later.Clear();
 			deferring = creatingAssets = frame = 0;
 			mouseTarget = null; pressed = pressNow = releaseNow = false; pendingScene = null;
 			Input.mousePosition = lastMouse = Vector3.zero;
@@ -121,6 +125,12 @@ namespace UnityEngine
 			Time.realtime += dt;
 			Input.NewFrame(lastMouse, pressNow, pressed && !releaseNow || pressNow, releaseNow);
 			lastMouse = Input.mousePosition;
+			foreach (Action answer in later.ToArray())
+			{
+				later.Remove(answer);
+				try { answer(); }
+				catch (Exception e) { Errors.Add(e); Console.Error.WriteLine(e); }
+			}
 			StartPending();
 			Triggers();
 			Mouse();
