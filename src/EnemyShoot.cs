@@ -18,8 +18,6 @@ public class EnemyShoot : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        linecast_pos = gameObject.transform.position;
-        linecast_pos.y += 0.5f;
         movescr = gameObject.GetComponent<EnemyMove>();
 	}
 
@@ -37,6 +35,8 @@ public class EnemyShoot : MonoBehaviour {
                 movescr.allowMovement();
             }else{
                 // Only the Guarimbero layer is tested, 0.5 units above the pivot.
+                linecast_pos = gameObject.transform.position;
+                linecast_pos.y += 0.5f;
                 hit = Physics2D.Linecast(linecast_pos, new Vector2(linecast_pos.x - 10, linecast_pos.y), 1 << LayerMask.NameToLayer("Guarimbero"));
 
                 // cd stays at or below zero, so this repeats every frame until

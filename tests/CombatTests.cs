@@ -1,0 +1,97 @@
+using UnityEngine;
+using Xunit;
+
+// J20 enemy presentations, J23 hero stats, J25 enemies that shoot.
+public class CombatTests : GameTest
+{
+	LevelScene level;
+
+	void StartLevel(int number, System.Action extra = null)
+	{
+		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
+		GameControl.control.setCurrentLevel(number);
+		GameControl.control.guarimberos[0].setName("punnorocas");
+		GameControl.control.guarimberos[0].setFoodToEat(100);
+		GameControl.control.guarimberos[0].setCooldown(5);
+		GameControl.control.guarimberos[0].setStoreIndex(1);
+		Prefabs.RegisterResources();
+		Soomla.Store.SoomlaStore.Initialize(new GuarimbaStoreAssets());
+		Host.Scene(() => { level = LevelScene.Build(3); if (extra != null) extra(); });
+		Host.Step();
+	}
+
+	GameObject Card(string name)
+	{
+		return Host.Prefab(name, card =>
+		{
+			card.AddComponent<BoxCollider2D>().size = new Vector2(6, 4);
+			card.AddComponent<Animator>().enabled = false;
+			EnemyPresentationShow show = card.AddComponent<EnemyPresentationShow>();
+			EnemyPresentationControl control = card.AddComponent<EnemyPresentationControl>();
+			control.presentation_obj = card;
+			show.presentationControl = control;
+			show.presentation_gui = new GameObject("gui");
+			show.presentation_gui.transform.SetParent(card.transform, false);
+			show.presentation_gui.SetActive(false);
+			Prefabs.Wire(card);
+		});
+	}
+
+	void Presentations()
+	{
+		EnemyPresentationManager manager = new GameObject("Presentations").AddComponent<EnemyPresentationManager>();
+		manager.rolitranco = Card("rolitranco-card"); manager.polizonte = Card("polizonte-card");
+		manager.colectivo = Card("colectivo-card"); manager.antimotin = Card("antimotin-card");
+		manager.lacramogenas = Card("lacramogenas-card"); manager.mototaisi = Card("mototaisi-card");
+		manager.tanqueta = Card("tanqueta-card");
+		manager.buttonsGroup = level.logic.Buttons;
+		manager.pauseMenuScr = level.pauseButton.GetComponent<PauseMenu>();
+	}
+
+	[Fact]
+	public void ANewEnemyTypeIsPresentedWithTheGamePausedUntilItsCardIsTapped()
+	{
+		StartLevel(9, Presentations);
+		GameObject card = GameObject.Find("antimotin-card(Clone)");
+		Assert.NotNull(card);
+		level.ZoomDone();
+		GameObject enemy = (GameObject)Object.Instantiate(EnemiesSet.control.getEnemy(EnemiesSet.Enemy.ROLITRANCO), new Vector3(6, 0.8f, -5), Quaternion.identity);
+		Host.Run(1);
+		Assert.True(card.GetComponent<Animator>().enabled);
+		Assert.False(enemy.GetComponent<EnemyMove>().enabled);
+		Host.Tap(card.transform.position + new Vector3(0, 0, 0));
+		Assert.True(card == null);
+		Assert.True(enemy.GetComponent<EnemyMove>().enabled);
+
+		Host.Reset(); Scenes.ProjectSettings();
+		StartLevel(2, Presentations);
+		Assert.Null(GameObject.Find("rolitranco-card(Clone)"));
+	}
+
+	[Fact]
+	public void HeroStatsApplyOnlyToTheirOwnClones()
+	{
+		StartLevel(2);
+		GameObject mole = (GameObject)Object.Instantiate(Resources.Load<GameObject>("prefabs/guarimberos/mole"), Vector3.zero, Quaternion.identity);
+		GameObject copy = (GameObject)Object.Instantiate(mole, Vector3.zero, Quaternion.identity);
+		Host.Step(); Host.Step();
+		Assert.Equal(1200, mole.GetComponent<Health>().getHealth());
+		Assert.True(copy == null);
+	}
+
+	[Fact]
+	public void AShootingEnemyFiresAtADefenderWithinTenUnitsToItsLeft()
+	{
+		StartLevel(2);
+		level.ZoomDone();
+		Host.Run(1);
+		Host.Drag(level.heroButtons[0].transform.position, LevelScene.TilePosition(0, 2));
+		Host.Run(5);
+		GameObject hero = level.tiles[0, 2].Tower;
+		GameObject enemy = (GameObject)Object.Instantiate(EnemiesSet.control.getEnemy(EnemiesSet.Enemy.POLIZONTE), new Vector3(6.9f, Prefabs.Lanes[2], -5), Quaternion.identity);
+		hero.GetComponent<Shoot>().enabled = false;
+		Assert.True(Host.RunUntil(() => GameObject.Find("stone(Clone)") != null || enemy.transform.position.x < 0, 30 * 200));
+		Assert.True(enemy.transform.position.x > 0);
+		Assert.True(Host.RunUntil(() => hero.GetComponent<Health>().getHealth() < 275, 30 * 10));
+	}
+}
