@@ -97,7 +97,7 @@ public static class Prefabs
 
 	public static GameObject Food()
 	{
-		return Host.Prefab("food", go =>
+		return Host.Prefab("IncomeShoot", go =>
 		{
 			go.tag = "Income";
 			go.AddComponent<SpriteRenderer>();

@@ -647,7 +647,7 @@ public class GameTutorial : MonoBehaviour
 		if (i != 0) {
 			capitan_star.SetInteger("state", 3);
 		}
-		if (k+1 == talkingClips.Length) {
+		if (k >= talkingClips.Length) {
 			k = 0;
 		}
 		talkingAudio.clip = talkingClips [k++];

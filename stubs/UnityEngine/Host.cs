@@ -174,6 +174,8 @@ namespace UnityEngine
 				go.components[0] = rt;
 				return rt;
 			}
+			// As in the engine, a text mesh brings the mesh renderer that draws it.
+			if (type == typeof(TextMesh) && go.GetComponent<Renderer>() == null) Attach(go, typeof(MeshRenderer));
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.go = go;
 			go.components.Add(c);
