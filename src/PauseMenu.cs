@@ -223,7 +223,7 @@ public class PauseMenu : MonoBehaviour {
 				lacri.enabled = !value;
 				if(lacri.smoking)
 				{
-					if(!value)
+					if(value)
 						proyectiles[i].GetComponent<Animator>().StartPlayback();
 					else
 						proyectiles[i].GetComponent<Animator>().StopPlayback();

@@ -87,8 +87,8 @@ public class LacrimogenaBehavior : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Stopping coroutines here means LifetimeDown must be restarted by OnEnable, which is why
-	/// islifetimeDowning is tracked.
+	/// Stopping coroutines here means LifetimeDown and the blinking must be restarted by OnEnable,
+	/// which is why islifetimeDowning is tracked.
 	/// </summary>
 	private void OnDisable(){
 		if (gameObject.GetComponent<Animator> ()) {
@@ -101,6 +101,7 @@ public class LacrimogenaBehavior : MonoBehaviour {
 		// full duration.
 		if (islifetimeDowning) {
 			StartCoroutine("LifetimeDown");
+			StartCoroutine(AlternateOrders());
 		}
 	}
 

@@ -94,4 +94,36 @@ public class CombatTests : GameTest
 		Assert.True(enemy.transform.position.x > 0);
 		Assert.True(Host.RunUntil(() => hero.GetComponent<Health>().getHealth() < 275, 30 * 10));
 	}
+
+	[Fact]
+	public void ATearGasCanisterCanStillBeThrownBackAfterAPause()
+	{
+		StartLevel(2);
+		level.ZoomDone();
+		GameObject can = Scenes.Button("gas", new Vector3(0, 0.8f, -5), 1, 1);
+		can.tag = "Projectile";
+		can.AddComponent<Animator>();
+		can.AddComponent<AudioSource>();
+		ProyectileFly fly = can.AddComponent<ProyectileFly>();
+		LacrimogenaBehavior gas = can.AddComponent<LacrimogenaBehavior>();
+		gas.lifetime = 30;
+		gas.orderSortingLayer1 = 1; gas.orderSortingLayer2 = 2;
+		gas.sprite = can.AddComponent<SpriteRenderer>();
+		gas.smoke = new GameObject("smoke").AddComponent<ParticleSystem>();
+		Prefabs.Wire(can);
+		can.AddComponent<Clips>().Add("return", 1, 0.5f, 0.4f, "MoveToReturn");
+		Host.Step();
+		gas.LacrimogenaCollide(6, 10, fly);
+		Host.Run(1);
+
+		Host.Tap(level.pauseButton);
+		Host.Run(1);
+		Host.Tap(GameObject.Find("Continue").transform.position);
+		Host.Run(1);
+		Animator animator = can.GetComponent<Animator>();
+		for (int i = 0; i < 60 && !animator.GetBool("return"); i++) Host.Tap(can);
+		Assert.True(animator.GetBool("return"));
+		Host.Run(1);
+		Assert.True(can.transform.position.x > 0.5f);
+	}
 }
