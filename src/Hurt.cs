@@ -65,7 +65,9 @@ public class Hurt : MonoBehaviour {
 			}
 			else if (gameObject.tag == "Enemy")
 			{
-				float angle = transform.eulerAngles.z - 7 * intensity > 340 ? -7 * intensity : 340 - transform.eulerAngles.z;
+				// An upright enemy reads 0, not 360, so the angle is taken as -180..180 first.
+				float z = transform.eulerAngles.z > 180 ? transform.eulerAngles.z - 360 : transform.eulerAngles.z;
+				float angle = z - 7 * intensity > -20 ? -7 * intensity : -20 - z;
 				gameObject.transform.Rotate(new Vector3(0, 0, angle));
 			}
 		}

@@ -13,14 +13,14 @@ public class Retire : MonoBehaviour
 
     void Start()
     {
-        // Exit distance is half the view width plus 2, or plus 6 for "Tanqueta(Clone)". With
+        // Exit distance is half the view width plus 2, or plus 6 for "tanqueta(Clone)". With
         // aspect 16/9 and size 5 that is about 10.89 or 14.89.
-        x = name != "Tanqueta(Clone)" ? Camera.main.aspect * Camera.main.orthographicSize + 2f : Camera.main.aspect * Camera.main.orthographicSize + 6f;
+        x = name != "tanqueta(Clone)" ? Camera.main.aspect * Camera.main.orthographicSize + 2f : Camera.main.aspect * Camera.main.orthographicSize + 6f;
 
         Vector3 scale = gameObject.transform.localScale;
-        // The exact name is matched above, but "Tanqueta" is a substring match here. Only units
+        // The exact name is matched above, but "tanqueta" is a substring match here. Only units
         // without it are mirrored.
-        if(!name.Contains("Tanqueta"))
+        if(!name.Contains("tanqueta"))
             scale.x = -scale.x;
         gameObject.transform.localScale = scale;
         gameObject.transform.rotation = Quaternion.identity;

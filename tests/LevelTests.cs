@@ -162,6 +162,26 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
+	public void ALightHitTiltsAnEnemyALittleAndADefeatedTankDrivesOffUnmirrored()
+	{
+		StartLevel(2, 3);
+		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, 3, 2);
+		enemy.GetComponent<EnemyMove>().enabled = false;
+		Host.Step();
+		enemy.GetComponent<Health>().ReceiveDamage(5);
+		float tilt = enemy.transform.eulerAngles.z;
+		Assert.True(tilt > 350 && tilt < 360, "tilt " + tilt);
+
+		GameObject tank = Spawn(EnemiesSet.Enemy.TANQUETA, 0, 1);
+		Host.Step();
+		tank.GetComponent<Health>().ReceiveDamage(6000);
+		Host.Run(1);
+		Assert.True(tank.transform.localScale.x > 0);
+		Assert.True(Host.RunUntil(() => tank == null || tank.transform.position.x > 13, 30 * 30));
+		Assert.True(tank != null);
+	}
+
+	[Fact]
 	public void ASelectedHeroIsWithdrawnForHalfItsPriceByHealth()
 	{
 		StartLevel(2, 3);
