@@ -9,7 +9,7 @@ public class LevelTests : GameTest
 
 	void StartLevel(int number, int waves, System.Action extra = null)
 	{
-		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
+		if (Control == null) Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
 		Control.setCurrentLevel(number);
 		for (int i = 0; i < 2; i++)
 		{
@@ -83,6 +83,53 @@ public class LevelTests : GameTest
 		Assert.False(Place(1, 0, 0));
 		Assert.True(level.energy.anim.GetBool("left"));
 		Assert.Null(UnitOn(0, 0));
+	}
+
+	[Fact]
+	public void AnObjectIsPlacedFromItsStockUntilItRunsOut()
+	{
+		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
+		Control.objectsGuarimba[0].setIndexObjectEquipped(0);
+		Control.objectsOwned[0].addOneQuantity();
+		StartLevel(2, 3);
+		int energy = level.energy.energy;
+		Host.Drag(level.itemButtons[0].transform.position, LevelScene.TilePosition(0, 1));
+		Assert.Equal("tronco1(Clone)", UnitOn(0, 1).name);
+		Assert.Equal(energy, level.energy.energy);
+		Assert.Equal(0, Control.objectsOwned[0].getQuantity());
+		Assert.Equal("inactive", level.itemButtons[0].render.material.name);
+		Host.Drag(level.itemButtons[0].transform.position, LevelScene.TilePosition(0, 3));
+		Assert.Null(UnitOn(0, 3));
+		Host.Step();
+		Assert.Equal(375, UnitOn(0, 1).GetComponent<Health>().getHealth());
+	}
+
+	[Fact]
+	public void NextGoesToTheFollowingLevelOrToTheEndingAfterTheLast()
+	{
+		StartLevel(23, 5);
+		GameObject next = null;
+		System.Action menu = () =>
+		{
+			next = Scenes.Button("Next", new Vector3(0, -3, -12), 2, 1);
+			next.AddComponent<LoadNextLevel>();
+			LastLevelCompleted last = next.AddComponent<LastLevelCompleted>();
+			last.nextBtn = next;
+			last.nextBtnAnim = next.AddComponent<Animator>();
+			last.homeBtn = new GameObject("Home"); last.mapBtn = new GameObject("Map"); last.restartBtn = new GameObject("Restart");
+		};
+		Host.Scene(menu);
+		Host.Step();
+		Host.Tap(next);
+		Assert.Equal(24, Control.getCurrentLevel());
+		Assert.Equal("loading", Application.loadedLevelName);
+
+		Host.Scene(() => { Scenes.MainCamera(); menu(); });
+		Host.Step();
+		Assert.Null(GameObject.Find("Home"));
+		Host.Tap(next);
+		Assert.Equal("ending", Application.loadedLevelName);
+		Assert.Equal(24, Control.getCurrentLevel());
 	}
 
 	[Fact]
