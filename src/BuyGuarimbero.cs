@@ -26,13 +26,7 @@ public class BuyGuarimbero : MonoBehaviour {
 		if (!data.isOwned())
 		{
 			if (!CurrencyUtils.Buy(data.getMoney(), data.getGems(), Grant) && data.getGems() == 0)
-			{
-				Vector3 pos = Camera.main.transform.position;
-				pos.z = -9;
-				CoinsNeeded popup = ((GameObject)Instantiate(coinsNeeded, pos, Quaternion.identity)).GetComponent<CoinsNeeded>();
-				popup.bgscr = this;
-				popup.SetVariables(data.getMoney(), 3);
-			}
+				CoinsNeeded.Open(coinsNeeded, data.getMoney(), 3).bgscr = this;
 		}
 		if (data.isOwned())
 		{

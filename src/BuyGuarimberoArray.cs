@@ -21,13 +21,7 @@ public class BuyGuarimberoArray : MonoBehaviour {
 		if (Mathf.Abs(dragposition.x - Camera.main.WorldToViewportPoint(gameObject.transform.position).x) < 0.01 && !data.isOwned())
 		{
 			if (!CurrencyUtils.Buy(data.getMoney(), data.getGems(), Grant) && data.getGems() == 0)
-			{
-				Vector3 pos = Camera.main.transform.position;
-				pos.z = -9;
-				CoinsNeeded popup = ((GameObject)Instantiate(coinsNeeded, pos, Quaternion.identity)).GetComponent<CoinsNeeded>();
-				popup.bgascr = this;
-				popup.SetVariables(data.getMoney(), 1);
-			}
+				CoinsNeeded.Open(coinsNeeded, data.getMoney(), 1).bgascr = this;
 		}
 	}
 

@@ -23,13 +23,7 @@ public class BuyObject : MonoBehaviour {
 		{
 			int gems = data.buyWithGems() ? CurrencyUtils.MoneyToGems(data.getMoney()) : 0;
 			if (!CurrencyUtils.Buy(data.getMoney(), gems, Grant) && gems == 0)
-			{
-				Vector3 pos = Camera.main.transform.position;
-				pos.z = -9;
-				CoinsNeeded popup = ((GameObject)Instantiate(coinsNeeded, pos, Quaternion.identity)).GetComponent<CoinsNeeded>();
-				popup.boscr = this;
-				popup.SetVariables(data.getMoney(), 4);
-			}
+				CoinsNeeded.Open(coinsNeeded, data.getMoney(), 4).boscr = this;
 		}
 	}
 

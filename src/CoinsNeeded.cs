@@ -36,6 +36,18 @@ public class CoinsNeeded : MonoBehaviour {
 	}
 
 
+	/// <summary>
+	/// Opens the popup in front of the camera for a coin price and a purchase type, set up before
+	/// its Start.
+	/// </summary>
+	public static CoinsNeeded Open(GameObject prefab, int c, int t){
+		Vector3 pos = Camera.main.transform.position;
+		pos.z = -9;
+		CoinsNeeded popup = ((GameObject)Instantiate(prefab, pos, Quaternion.identity)).GetComponent<CoinsNeeded>();
+		popup.SetVariables(c, t);
+		return popup;
+	}
+
 	public void SetVariables(int c, int t){
 		this.coins = c;
 		this.type = t;

@@ -8,14 +8,7 @@ public class CombatTests : GameTest
 
 	void StartLevel(int number, System.Action extra = null)
 	{
-		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
-		GameControl.control.setCurrentLevel(number);
-		GameControl.control.guarimberos[0].setName("punnorocas");
-		GameControl.control.guarimberos[0].setFoodToEat(100);
-		GameControl.control.guarimberos[0].setCooldown(5);
-		GameControl.control.guarimberos[0].setStoreIndex(1);
-		Prefabs.RegisterResources();
-		Soomla.Store.SoomlaStore.Initialize(new GuarimbaStoreAssets());
+		PrepareLevel(number, 1);
 		Host.Scene(() => { level = LevelScene.Build(3); if (extra != null) extra(); });
 		Host.Step();
 	}

@@ -18,6 +18,27 @@ public abstract class GameTest : IDisposable
 		Scenes.ProjectSettings();
 	}
 
+	protected static GameControl Control { get { return GameControl.control; } }
+
+	/// <summary>
+	/// What a level finds ready: GameControl at the level, heroes (store indexes, cacerola 0 and
+	/// punnorocas 1) in the first slots of the line-up, the prefabs as resources, the store.
+	/// </summary>
+	protected static void PrepareLevel(int number, params int[] heroes)
+	{
+		if (Control == null) Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
+		Control.setCurrentLevel(number);
+		for (int slot = 0; slot < heroes.Length; slot++)
+		{
+			Control.guarimberos[slot].setName(Prefabs.HeroNames[heroes[slot]]);
+			Control.guarimberos[slot].setFoodToEat(heroes[slot] == 0 ? 70 : 100);
+			Control.guarimberos[slot].setCooldown(5);
+			Control.guarimberos[slot].setStoreIndex(heroes[slot]);
+		}
+		Prefabs.RegisterResources();
+		Soomla.Store.SoomlaStore.Initialize(new GuarimbaStoreAssets());
+	}
+
 	public virtual void Dispose()
 	{
 		string errors = string.Join("\n", Host.Errors);

@@ -5,21 +5,10 @@ using Xunit;
 public class LevelTests : GameTest
 {
 	LevelScene level;
-	static GameControl Control { get { return GameControl.control; } }
 
 	void StartLevel(int number, int waves, System.Action extra = null)
 	{
-		if (Control == null) Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
-		Control.setCurrentLevel(number);
-		for (int i = 0; i < 2; i++)
-		{
-			Control.guarimberos[i].setName(Prefabs.HeroNames[i]);
-			Control.guarimberos[i].setFoodToEat(i == 0 ? 70 : 100);
-			Control.guarimberos[i].setCooldown(5);
-			Control.guarimberos[i].setStoreIndex(i);
-		}
-		Prefabs.RegisterResources();
-		Soomla.Store.SoomlaStore.Initialize(new GuarimbaStoreAssets());
+		PrepareLevel(number, 0, 1);
 		Host.Scene(() => { level = LevelScene.Build(waves); if (extra != null) extra(); });
 		Host.Step();
 		level.ZoomDone();

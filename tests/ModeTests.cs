@@ -6,14 +6,10 @@ using Xunit;
 public class ModeTests : GameTest
 {
 	LevelScene level;
-	static GameControl Control { get { return GameControl.control; } }
 
 	void StartMode(int number, LevelScene.Mode mode)
 	{
-		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
-		Control.setCurrentLevel(number);
-		Prefabs.RegisterResources();
-		SoomlaStore.Initialize(new GuarimbaStoreAssets());
+		PrepareLevel(number);
 		Host.Scene(() => level = LevelScene.Build(1, mode));
 		Host.Step();
 		level.ZoomDone();

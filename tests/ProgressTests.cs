@@ -5,7 +5,6 @@ using Xunit;
 // J7 main menu, J10 level lock and panel, J38 statistics, J39 language, J40 saving and loading.
 public class ProgressTests : GameTest
 {
-	static GameControl Control { get { return GameControl.control; } }
 
 	GameControl StartGame()
 	{

@@ -17,9 +17,7 @@ public class ShareTests : GameTest
 	void WinMenu(int language)
 	{
 		Host.Language = language == 1 ? SystemLanguage.Spanish : SystemLanguage.English;
-		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
-		GameControl.control.setCurrentLevel(7);
-		Soomla.Store.SoomlaStore.Initialize(new GuarimbaStoreAssets());
+		PrepareLevel(7);
 		LevelScene level = null;
 		Host.Scene(() => level = LevelScene.Build(3));
 		Camera.main.gameObject.AddComponent<CustomScreenshot>();

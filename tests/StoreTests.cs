@@ -7,7 +7,6 @@ using Xunit;
 public class StoreTests : GameTest
 {
 	ActiveStore store;
-	static GameControl Control { get { return GameControl.control; } }
 
 	void Worldmap(int coins, int lettuces, System.Action extra = null)
 	{

@@ -10,13 +10,7 @@ public class TutorialTests : GameTest
 
 	void StartTutorial()
 	{
-		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
-		GameControl.control.guarimberos[0].setName("cacerola");
-		GameControl.control.guarimberos[0].setFoodToEat(70);
-		GameControl.control.guarimberos[0].setCooldown(5);
-		GameControl.control.guarimberos[0].setStoreIndex(0);
-		Prefabs.RegisterResources();
-		Soomla.Store.SoomlaStore.Initialize(new GuarimbaStoreAssets());
+		PrepareLevel(0, 0);
 		Host.Scene(() =>
 		{
 			level = LevelScene.Build(3);

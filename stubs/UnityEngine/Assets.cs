@@ -46,7 +46,6 @@ namespace UnityEngine
 		}
 		public void SetFloat(string propertyName, float value) { properties[propertyName] = value; }
 		public void SetColor(string propertyName, Color value) { properties[propertyName] = value; }
-		public float GetFloat(string propertyName) { object v; return properties.TryGetValue(propertyName, out v) ? (float)v : 0; }
 	}
 
 	public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4 }
@@ -64,7 +63,6 @@ namespace UnityEngine
 
 		/// <summary>Nothing is rendered, so the pixels read back stay blank.</summary>
 		public void ReadPixels(Rect source, int destX, int destY) { }
-		public void Apply() { }
 
 		/// <summary>A PNG file of this size with blank (black) RGB pixels.</summary>
 		public byte[] EncodeToPNG()

@@ -106,45 +106,34 @@ namespace UnityEngine
 	{
 		Dictionary<string, object> parameters = new Dictionary<string, object>();
 		public bool playing;
-		public float speed = 1;
 
 		public void SetInteger(string name, int value) { parameters[name] = value; }
 		public int GetInteger(string name) { object v; return parameters.TryGetValue(name, out v) && v is int ? (int)v : 0; }
 		public void SetBool(string name, bool value) { parameters[name] = value; }
 		public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && v is bool && (bool)v; }
-		public void SetFloat(string name, float value) { parameters[name] = value; }
 		/// <summary>Back to the default state: the parameters are cleared.</summary>
 		public void Rebind() { parameters.Clear(); }
 		public void StartPlayback() { playing = true; }
 		public void StopPlayback() { playing = false; }
 	}
 
-	/// <summary>Plays nothing; a clip counts as playing for its length after Play.</summary>
+	/// <summary>Plays nothing; a clip counts as playing for its length after Play, until Pause or Stop.</summary>
 	public sealed class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1;
 		public float pitch = 1;
-		public bool loop;
 		[NonSerialized] float startedAt = -1;
-		[NonSerialized] float pausedFor = -1;
-		[NonSerialized] public int plays;
 
-		public void Play() { startedAt = Time.realtime; pausedFor = -1; plays++; }
-		public void Stop() { startedAt = -1; pausedFor = -1; }
-		public void Pause()
-		{
-			if (!isPlaying) return;
-			pausedFor = Time.realtime - startedAt;
-			startedAt = -1;
-		}
-		public void UnPause() { if (pausedFor >= 0) { startedAt = Time.realtime - pausedFor; pausedFor = -1; } }
+		public void Play() { startedAt = Time.realtime; }
+		public void Stop() { startedAt = -1; }
+		public void Pause() { startedAt = -1; }
 		public bool isPlaying
 		{
 			get
 			{
 				if (startedAt < 0 || clip == null) return false;
-				return loop || Time.realtime - startedAt < clip.length / Math.Max(Math.Abs(pitch), 0.01f);
+				return Time.realtime - startedAt < clip.length / Math.Max(Math.Abs(pitch), 0.01f);
 			}
 		}
 	}
@@ -174,9 +163,7 @@ namespace UnityEngine
 	public struct RaycastHit2D
 	{
 		Collider2D m_Collider;
-		public Vector2 point;
-		public float distance;
-		internal RaycastHit2D(Collider2D c, Vector2 point, float distance) { m_Collider = c; this.point = point; this.distance = distance; }
+		internal RaycastHit2D(Collider2D c) { m_Collider = c; }
 		public Collider2D collider { get { return m_Collider; } }
 		public Transform transform { get { return m_Collider != null ? m_Collider.transform : null; } }
 		public static implicit operator bool(RaycastHit2D hit) { return hit.m_Collider != null; }

@@ -555,7 +555,7 @@ namespace UnityEngine
 				if (t < bestT || t == bestT && c.transform.position.z < best.transform.position.z)
 				{
 					bestT = t;
-					best = new RaycastHit2D(c, origin + direction * t, t);
+					best = new RaycastHit2D(c);
 				}
 			}
 			return best;
