@@ -150,6 +150,14 @@ public class StoreTests : GameTest
 		Host.Tap(BuySlot(2));
 		Assert.True(Control.guarimberos[2].isOwned());
 		Assert.Equal(0, Balance("currency_coin"));
+
+		// Both purchases were saved.
+		string path = Host.DataPath;
+		Host.Reset(); Host.DataPath = path;
+		Host.Scene(() => new GameObject("GameControl").AddComponent<GameControl>());
+		Assert.True(Control.objectsGuarimba[2].isOwned());
+		Assert.True(Control.guarimberos[2].isOwned());
+		Assert.Equal(2900, Control.achievements.getCoinsUsed());
 	}
 
 	[Fact]
