@@ -280,6 +280,34 @@ public class LevelTests : GameTest
 		Assert.False(level.logic.Buttons.activeSelf);
 	}
 
+	[Fact]
+	public void TheWavesOfLevelOneRunToAWinWithAShooterOnEveryLaneAndToALossWithout()
+	{
+		StartLevel(1, 3);
+		level.energy.energy = 500;
+		for (int lane = 0; lane < 5; lane++)
+		{
+			Assert.True(Place(1, 2, lane));
+			Host.Run(5.5f);
+		}
+		Assert.True(Host.RunUntil(() => GameObject.Find("WinMenu(Clone)") != null, 30 * 300));
+		Host.Step();
+		Stars stars = GameObject.Find("WinMenu(Clone)").GetComponent<Stars>();
+		Assert.Equal(4, Control.achievements.total_enemies_tired());
+		int coins = (int)(stars.getScore() / 1500f * 110) + 4 * 10;
+		Assert.Equal(coins, StoreBalance("currency_coin"));
+		Assert.True(Control.levels[1].isCompleted());
+
+		string path = Host.DataPath;
+		Host.Reset(); Host.DataPath = path; Scenes.ProjectSettings();
+		StartLevel(1, 3);
+		Assert.True(Host.RunUntil(() => GameObject.Find("LoseMenu(Clone)") != null, 30 * 400));
+		Host.Step();
+		Assert.True(level.waves[2].getNumOut() == 2);
+		Assert.Equal("0", GameObject.Find("LoseMenu(Clone)").GetComponent<LoseMenuControl>().coinsEarnedTxt.text);
+		Assert.Equal(coins, StoreBalance("currency_coin"));
+	}
+
 	static int StoreBalance(string id) { return Soomla.Store.StoreInventory.GetItemBalance(id); }
 
 	[Fact]
