@@ -14,10 +14,9 @@ namespace UnityEngine
 		public Sprite() { }
 		/// <summary>A blank sprite of this size in world units.</summary>
 		public Sprite(string name, float width, float height) { this.name = name; size = new Vector2(width, height); }
-		public Texture2D texture { get; private set; }
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{
-			return new Sprite { texture = texture, size = new Vector2(rect.width / 100, rect.height / 100) };
+			return new Sprite { size = new Vector2(rect.width / 100, rect.height / 100) };
 		}
 	}
 
@@ -127,11 +126,7 @@ namespace UnityEngine
 	{
 		public Dictionary<string, string> fields = new Dictionary<string, string>();
 		public Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
-		public Dictionary<string, string> fileNames = new Dictionary<string, string>();
 		public void AddField(string fieldName, string value) { fields[fieldName] = value; }
-		public void AddBinaryData(string fieldName, byte[] contents, string fileName)
-		{
-			files[fieldName] = contents; fileNames[fieldName] = fileName;
-		}
+		public void AddBinaryData(string fieldName, byte[] contents, string fileName) { files[fieldName] = contents; }
 	}
 }

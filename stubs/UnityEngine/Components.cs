@@ -70,7 +70,6 @@ namespace UnityEngine
 			}
 			set { m_Material = value; ownMaterial = true; }
 		}
-		public Material sharedMaterial { get { return m_Material; } set { m_Material = value; ownMaterial = false; } }
 
 		/// <summary>World box: the object's size (a sprite's size, else one unit) scaled by the transform.</summary>
 		public Bounds bounds

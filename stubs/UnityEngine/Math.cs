@@ -148,7 +148,6 @@ namespace UnityEngine
 	{
 		public Vector3 center, extents;
 		public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
-		public Vector3 size { get { return extents * 2; } }
 		public Vector3 min { get { return center - extents; } set { } }
 		public Vector3 max { get { return center + extents; } set { } }
 		public bool Intersects(Bounds o)
