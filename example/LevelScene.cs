@@ -235,6 +235,9 @@ public class LevelScene
 			go.AddComponent<Animator>();
 			go.AddComponent<StarsCleanScene>().enabled = false;
 			go.AddComponent<Stars>();
+			GameObject earned = new GameObject("LevelLettucesEarned");
+			earned.transform.SetParent(go.transform, false);
+			earned.AddComponent<LevelLettucesEarned>().lettucesEarnedTxt = earned.AddComponent<TextMesh>();
 			Prefabs.Wire(go);
 		});
 	}

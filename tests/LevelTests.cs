@@ -272,7 +272,10 @@ public class LevelTests : GameTest
 		// Average lifetime 10 s: 1000·15/10 = 1500, the three-star score of level 2.
 		Assert.Equal(1500, stars.getScore());
 		Assert.Equal("144", stars.coinsMesh.text);
-		Assert.Equal(LevelScores.getLevelScore(2).GetTotalLettucesToEarn().ToString(), stars.lettucesMesh.text);
+		int lettuces = LevelScores.getLevelScore(2).GetTotalLettucesToEarn();
+		Assert.Equal(lettuces.ToString(), stars.lettucesMesh.text);
+		// The label counts the stars just paid.
+		Assert.Equal(lettuces + "/" + lettuces, stars.GetComponentInChildren<LevelLettucesEarned>().lettucesEarnedTxt.text);
 		Host.Fire(stars.gameObject, "StarsAwarded");
 		Assert.Equal(3, stars.anim.GetInteger("stars"));
 		Assert.True(Control.levels[2].isCompleted());

@@ -140,6 +140,8 @@ namespace UnityEngine
 					if (!((MonoBehaviour)c).started) { ((MonoBehaviour)c).started = true; Send(c, "Start"); }
 					if (!c.destroyed && ((MonoBehaviour)c).enabled) Send(c, "Update");
 				}
+			// As in the engine, what the Update pass created starts within this frame, without an Update.
+			StartPending();
 			Resume(false);
 			Visibility();
 			Resume(true);
