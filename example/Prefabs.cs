@@ -119,6 +119,9 @@ public static class Prefabs
 		return Unit(HeroNames[index], "Guarimbero", "Guarimbero", go =>
 		{
 			go.collider2D.enabled = false;
+			// The feet, always on, meet the bridge and enemies while walking; the lane's stones fly above them.
+			BoxCollider2D feet = go.AddComponent<BoxCollider2D>();
+			feet.size = new Vector2(0.6f, 0.2f); feet.center = new Vector2(0, -0.5f);
 			go.AddComponent<Health>(); go.AddComponent<Hurt>(); go.AddComponent<Price>(); go.AddComponent<Tile>();
 			go.AddComponent<Index>().store_index = index;
 			if (shooter)
@@ -131,8 +134,9 @@ public static class Prefabs
 			go.AddComponent<Hit>();
 			go.AddComponent<GuarimberoMovement>().MovementSpeed = 3;
 			PassTheBridge bridge = go.AddComponent<PassTheBridge>();
-			bridge.delay = 1; bridge.updownTime = 0.3f; bridge.overTime = 0.3f; bridge.overY = 0.5f;
-			Disabled<Retire>(go).speed = 3;
+			bridge.delay = 0.2f; bridge.updownTime = 0.3f; bridge.overTime = 0.3f; bridge.overY = 0.5f;
+			// Retire turns the hero round: it goes back left, over its bridge.
+			Disabled<Retire>(go).speed = -3;
 			go.AddComponent<YaxisPosition>().pos = (float[])Lanes.Clone();
 			go.AddComponent(heroData[index]);
 			go.AddComponent<Clips>()
@@ -181,6 +185,13 @@ public static class Prefabs
 	{
 		return Unit(ObjectNames[index], "Guarimbero", "Guarimbero", go =>
 		{
+			// The root box stays low, for enemies walking into it; the lane's stones meet the Barricade child.
+			BoxCollider2D root = (BoxCollider2D)go.collider2D;
+			root.size = new Vector2(0.8f, 0.3f); root.center = new Vector2(0, -0.45f);
+			GameObject shield = new GameObject("Barricade");
+			shield.tag = "Barricade"; shield.layer = go.layer;
+			shield.transform.SetParent(go.transform, false);
+			shield.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1.2f);
 			go.AddComponent<Health>(); go.AddComponent<Hurt>(); go.AddComponent<Tile>();
 			go.AddComponent<BarricadeDefenseProbability>();
 			go.AddComponent<Index>().store_index = index;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J20 enemy presentations, J23 hero stats, J25 enemies that shoot.
+// J20 enemy presentations, J23 hero stats and barricades, J25 enemies that shoot.
 public class CombatTests : GameTest
 {
 	LevelScene level;
@@ -41,6 +41,17 @@ public class CombatTests : GameTest
 		manager.pauseMenuScr = level.pauseButton.GetComponent<PauseMenu>();
 	}
 
+	/// <summary>A punnorocas walked in to the first tile of the middle lane.</summary>
+	GameObject PlacedHero()
+	{
+		StartLevel(2);
+		level.ZoomDone();
+		Host.Run(1);
+		Host.Drag(level.heroButtons[0].transform.position, LevelScene.TilePosition(0, 2));
+		Host.Run(5);
+		return level.tiles[0, 2].Tower;
+	}
+
 	[Fact]
 	public void ANewEnemyTypeIsPresentedWithTheGamePausedUntilItsCardIsTapped()
 	{
@@ -75,17 +86,35 @@ public class CombatTests : GameTest
 	[Fact]
 	public void AShootingEnemyFiresAtADefenderWithinTenUnitsToItsLeft()
 	{
-		StartLevel(2);
-		level.ZoomDone();
-		Host.Run(1);
-		Host.Drag(level.heroButtons[0].transform.position, LevelScene.TilePosition(0, 2));
-		Host.Run(5);
-		GameObject hero = level.tiles[0, 2].Tower;
+		GameObject hero = PlacedHero();
 		GameObject enemy = (GameObject)Object.Instantiate(EnemiesSet.control.getEnemy(EnemiesSet.Enemy.POLIZONTE), new Vector3(6.9f, Prefabs.Lanes[2], -5), Quaternion.identity);
 		hero.GetComponent<Shoot>().enabled = false;
 		Assert.True(Host.RunUntil(() => GameObject.Find("stone(Clone)") != null || enemy.transform.position.x < 0, 30 * 200));
 		Assert.True(enemy.transform.position.x > 0);
 		Assert.True(Host.RunUntil(() => hero.GetComponent<Health>().getHealth() < 275, 30 * 10));
+	}
+
+	[Fact]
+	public void AStoneHurtsAPlacedHeroOnceAndACaucho1StopsAboutAQuarterOfTheStones()
+	{
+		GameObject hero = PlacedHero();
+		GameObject stone = EnemiesSet.control.getEnemy(EnemiesSet.Enemy.POLIZONTE).GetComponent<EnemyShoot>().projectile;
+		Object.Instantiate(stone, hero.transform.position + new Vector3(2, 0, 0), Quaternion.identity);
+		Host.Run(1);
+		Assert.Equal(275 - 20, hero.GetComponent<Health>().getHealth(), 3);
+
+		Random.seed = 7;
+		Vector3 at = LevelScene.TilePosition(2, 4);
+		GameObject caucho = (GameObject)Object.Instantiate(Resources.Load<GameObject>("prefabs/objects/caucho1"), at, Quaternion.identity);
+		Host.Step();
+		GameObject[] stones = new GameObject[120];
+		for (int i = 0; i < stones.Length; i++) stones[i] = (GameObject)Object.Instantiate(stone, at + new Vector3(3, 0, 0), Quaternion.identity);
+		Host.Run(1);
+		int stopped = 0, flown = 0;
+		foreach (GameObject s in stones) if (s == null) stopped++; else if (s.transform.position.x < at.x - 1) flown++;
+		Assert.Equal(120, stopped + flown);
+		Assert.InRange(stopped, 15, 45);
+		Assert.Equal(1150 - 20 * stopped, caucho.GetComponent<Health>().getHealth(), 3);
 	}
 
 	[Fact]

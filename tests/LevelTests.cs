@@ -146,9 +146,23 @@ public class LevelTests : GameTest
 	public void AShooterFiresAtAnEnemyInItsLaneAtItsCooldown()
 	{
 		StartLevel(2, 3);
-		level.energy.energy = 100;
+		level.energy.energy = 200;
 		Place(1, 2, 1);
-		Host.Run(4);
+		// Walking in, the hero crosses its lane's bridge: the bridge opens, the hero goes up and down.
+		GameObject hero = UnitOn(2, 1);
+		Animator bridge = GameObject.Find("Bridge2").GetComponent<Animator>();
+		float lane = hero.transform.position.y, rise = 0;
+		bool opened = false;
+		for (int i = 0; i < 120; i++)
+		{
+			Host.Step();
+			rise = System.Math.Max(rise, hero.transform.position.y - lane);
+			opened |= bridge.GetBool("open");
+		}
+		Assert.True(opened);
+		Assert.InRange(rise, 0.3f, 0.5f);
+		Assert.Equal(lane, hero.transform.position.y, 3);
+		Assert.False(bridge.GetBool("open"));
 		GameObject enemy = Spawn(EnemiesSet.Enemy.ROLITRANCO, LevelScene.Columns[2] + 5, 1);
 		enemy.GetComponent<EnemyMove>().enabled = false;
 		Host.Run(1);
@@ -159,6 +173,14 @@ public class LevelTests : GameTest
 		Assert.Equal(2, Control.guarimberoStore[1].getShootsGiven());
 		Host.Run(1);
 		Assert.True(enemy.GetComponent<Health>().getHealth() < 380);
+
+		// A hero walking in stops while an enemy stands in its way.
+		GameObject blocker = Spawn(EnemiesSet.Enemy.ROLITRANCO, LevelScene.Columns[1], 3);
+		blocker.GetComponent<EnemyMove>().enabled = false;
+		Place(1, 2, 3);
+		Host.Run(3);
+		Assert.False(UnitOn(2, 3).GetComponent<GuarimberoMovement>().move);
+		Assert.True(UnitOn(2, 3).transform.position.x < LevelScene.Columns[1]);
 	}
 
 	[Fact]
@@ -240,7 +262,12 @@ public class LevelTests : GameTest
 		Assert.Equal(25, level.energy.energy);
 		Assert.False(level.tiles[1, 4].isTaken);
 		Assert.Equal(1, Control.achievements.total_guarimberos_retired());
-		Assert.True(Host.RunUntil(() => hero == null, 30 * 20));
+		// It goes back over its lane's bridge, which closes once it has gone.
+		float lane = hero.transform.position.y, rise = 0;
+		for (int i = 0; i < 30 * 20 && hero != null; i++) { rise = System.Math.Max(rise, hero.transform.position.y - lane); Host.Step(); }
+		Assert.True(hero == null);
+		Assert.InRange(rise, 0.3f, 0.5f);
+		Assert.False(GameObject.Find("Bridge5").GetComponent<Animator>().GetBool("open"));
 	}
 
 	[Fact]
