@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// A hero card's tap: a hero not yet bought is bought when the balance covers its price (a coin
 /// shortfall opens the CoinsNeeded popup instead); a bought hero is put into the selected hero
-/// slot, if that slot is bought, and the next empty slot is selected.
+/// slot, if that slot is bought, the line-up stays packed at the front, and the first empty bought
+/// slot is selected.
 /// </summary>
 public class BuyGuarimbero : MonoBehaviour {
 
@@ -42,7 +43,8 @@ public class BuyGuarimbero : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A hero stands in one slot at a time: the slot that held it before is emptied.
+	/// A hero stands in one slot at a time: the slot that held it before is emptied, and the
+	/// line-up then packs toward the front in its order, as after an X.
 	/// </summary>
 	private void PutInSelectedSlot()
 	{
@@ -59,6 +61,21 @@ public class BuyGuarimbero : MonoBehaviour {
 		slots[slot].setFoodToEat(data.getFoodToEat());
 		slots[slot].setCooldown(data.getCooldown());
 		slots[slot].setStoreIndex(data.index);
+		int next = 0;
+		for (int i = 0; i < slots.Length; i++)
+		{
+			if (!slots[i].IsWorking())
+				continue;
+			if (i != next)
+			{
+				slots[next].setName(slots[i].getName());
+				slots[next].setFoodToEat(slots[i].getFoodToEat());
+				slots[next].setCooldown(slots[i].getCooldown());
+				slots[next].setStoreIndex(slots[i].getStoreIndex());
+				slots[i].DeleteData();
+			}
+			next++;
+		}
 		activeStore.SetSelectedFrame(1, activeStore.GetFirstEmptyGuarimbero());
 	}
 }

@@ -75,6 +75,12 @@ public class StoreTests : GameTest
 		Assert.False(Control.guarimberos[2].IsWorking());
 		Assert.Equal(2, store.guarimberosArray.index);
 		Assert.Equal(Scenes.SlotPosition(2).x, store.frame.transform.position.x);
+
+		Host.Tap(Scenes.CardPosition(1));
+		Assert.Equal(new[] { 2, 1, -1 }, new[] { Control.guarimberos[0].getStoreIndex(), Control.guarimberos[1].getStoreIndex(), Control.guarimberos[2].getStoreIndex() });
+		Assert.Equal(2, store.guarimberosArray.index);
+		Host.Tap(Scenes.PlayPosition + new Vector3(0, -2, 0));
+		Assert.Equal("loading", Application.loadedLevelName);
 	}
 
 	[Fact]
