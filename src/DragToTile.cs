@@ -38,7 +38,6 @@ public class DragToTile : MonoBehaviour
 	void Start () {
 		anim = true;
 		canSet = false;
-		Cooldown = GameControl.control.guarimberos[index].getCooldown();
 		// A short 0.3 s startup delay runs before the first use.
 		cd = .3f;
 		if (isItem) {
@@ -66,6 +65,7 @@ public class DragToTile : MonoBehaviour
 		else if (GameControl.control.guarimberos[index] != null && GameControl.control.guarimberos[index].IsWorking()) {
 			obj = Resources.Load<GameObject>(basePrefabPath+GameControl.control.guarimberos[index].getName());
 			objShadow = Resources.Load<GameObject>(baseShadowPath+GameControl.control.guarimberos[index].getName());
+			Cooldown = GameControl.control.guarimberos[index].getCooldown();
 			zeroVector.z = fillObject.transform.localScale.z;
 			vector_percentage = zeroVector;
 			price = GameControl.control.guarimberos[index].getFoodToEat();

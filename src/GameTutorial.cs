@@ -116,7 +116,7 @@ public class GameTutorial : MonoBehaviour
 			if (cacerola.GetComponent<GuarimberoMovement> ()) {
 				
 			} else {			
-				cd -= Time.deltaTime;
+				cd -= 0.1f;
 				if (cd < 0) {
 					cacerola.GetComponent<IncomeIncrease> ().CreateFood ();
 					new WaitForSeconds (0.1f);

@@ -86,9 +86,9 @@ public class GamelogicCleanDaCity : MonoBehaviour {
 	void Update () {
 		if (runWave && time_to_clean > 0) {
 			time_to_clean -= Time.deltaTime;
-			// Substring(0, 4) needs at least four characters; a value such as "5" or "10" would
-			// throw here.
-			time_discount_txt.text = time_to_clean.ToString ().Substring (0, 4) + " seg";
+			// At most four characters are shown; a value such as "5" or "10" is shown whole.
+			string time_txt = time_to_clean.ToString ();
+			time_discount_txt.text = time_txt.Substring (0, Mathf.Min (4, time_txt.Length)) + " seg";
 			
 			instance_cooldown -= Time.deltaTime;
             // A spawn happens only when the cooldown has run out and fewer than 30 pieces are on

@@ -211,9 +211,12 @@ public class GamelogicResistance : MonoBehaviour {
         StopAllCoroutines();
         runner_isactive = false;
         recordMenuCreating = false;
-        // ResetData assumes SetTower is on the main camera; in a scene that only has
-        // SetTowerTutorial this throws.
-        Camera.main.GetComponent<SetTower>().enabled = true;
+        // Placing is switched back on, on whichever of the two the main camera has, as GameOvar
+        // switched it off.
+        if (Camera.main.GetComponent<SetTower>())
+            Camera.main.GetComponent<SetTower>().enabled = true;
+        else if (Camera.main.GetComponent<SetTowerTutorial>())
+            Camera.main.GetComponent<SetTowerTutorial>().enabled = true;
 
         GameObject[] tiles = GameObject.FindGameObjectsWithTag("Tile");
         for (int i = 0; i < tiles.Length; i++)

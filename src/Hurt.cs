@@ -38,6 +38,7 @@ public class Hurt : MonoBehaviour {
 			// Start has not run yet, so sprites are fetched and the fade restarts.
 			sprites = gameObject.GetComponentsInChildren<SpriteRenderer>();
 			StartCoroutine(PaintHurt(tyme));
+			yield break;
 		}
 		// Snaps to exact white and upright after the gradual fade.
 		CleanHurt();

@@ -102,7 +102,9 @@ public class PauseMenu : MonoBehaviour {
 			{
 				enemies[i].GetComponent<EnemyHit>().enabled = !value;
 			}
-			if(enemies[i].GetComponent<Health>() != null && enemies[i].GetComponent<Health>().getHealth() < 0 && enemies[i].GetComponent<Retire>() != null && enemies[i].GetComponent<Retire>().enabled == true)
+			// A beaten enemy walks off with Retire; its Health is removed at the end of the frame it
+			// was beaten in, so a missing Health counts as beaten too.
+			if(enemies[i].GetComponent<Retire>() != null && (enemies[i].GetComponent<Health>() == null || enemies[i].GetComponent<Health>().getHealth() < 0))
 			{
 				enemies[i].GetComponent<Retire>().enabled = !value;
 			}

@@ -46,7 +46,8 @@ public class Projectile : MonoBehaviour {
     void OnTriggerEnter2D(Collider2D col)
     {
 
-        if (col.tag == "Enemy")
+        // A switched-off collider means this projectile has already hit in this step.
+        if (col.tag == "Enemy" && collider2D.enabled)
         {
             col.GetComponent<Health>().ReceiveDamage(Damage);
             collisionAudio.Play();
@@ -87,6 +88,7 @@ public class Projectile : MonoBehaviour {
         {
             Destroy(sprites[i]);
         }
+        collider2D.enabled = false;
         Destroy(collider2D);
         StartCoroutine(DestroyOnAudioFinish());
     }

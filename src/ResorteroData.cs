@@ -10,7 +10,7 @@ public class ResorteroData : MonoBehaviour {
 	
 	float health = 430.0f;
 	float hitDamage = 17.5f;
-	float shotCooldown;
+	float shotCooldown = 4.22f;
 	string name = "resortero(Clone)";
 	
 	/// <summary>

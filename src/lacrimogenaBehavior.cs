@@ -84,6 +84,8 @@ public class LacrimogenaBehavior : MonoBehaviour {
 		Destroy (collider2D);
 		Destroy (smoke.gameObject);
 		GetComponent<Animator> ().SetBool("empty", true);
+		// The canister is empty: the blinking ends and OnEnable starts nothing again.
+		islifetimeDowning = false;
 	}
 
 	/// <summary>
@@ -149,10 +151,11 @@ public class LacrimogenaBehavior : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Material 2 lasts 0.02 s and material 1 lasts 0.1 s, making a blink with a short tap window.
+	/// Material 2 lasts 0.02 s and material 1 lasts 0.1 s, making a blink with a short tap window,
+	/// until the smoke has faded.
 	/// </summary>
 	IEnumerator AlternateOrders(){
-		while (true) {
+		while (islifetimeDowning) {
 			if (sprite.sortingOrder == orderSortingLayer1) {
 				sprite.material = spriteMaterial2;
 				sprite.sortingOrder = orderSortingLayer2;

@@ -81,6 +81,14 @@ public class CombatTests : GameTest
 		Host.Step(); Host.Step();
 		Assert.Equal(1200, mole.GetComponent<Health>().getHealth());
 		Assert.True(copy == null);
+
+		// A resortero waits its shot cooldown between two shots.
+		GameObject resortero = (GameObject)Object.Instantiate(Resources.Load<GameObject>("prefabs/guarimberos/resortero"), new Vector3(-2, Prefabs.Lanes[2], -5), Quaternion.identity);
+		resortero.GetComponent<GuarimberoMovement>().position = -2;
+		GameObject enemy = (GameObject)Object.Instantiate(EnemiesSet.control.getEnemy(EnemiesSet.Enemy.ROLITRANCO), new Vector3(3, Prefabs.Lanes[2], -5), Quaternion.identity);
+		enemy.GetComponent<EnemyMove>().enabled = false;
+		Host.Run(3);
+		Assert.Equal(1, Control.guarimberoStore[2].getShootsGiven());
 	}
 
 	[Fact]

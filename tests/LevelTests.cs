@@ -376,6 +376,16 @@ public class LevelTests : GameTest
 		Host.Tap(GameObject.Find("Continue").transform.position);
 		Assert.True(enemy.GetComponent<EnemyMove>().enabled);
 		Assert.Equal(start + 12, enemy.GetComponent<EnemyStats>().getStartTime(), 0);
+
+		// An enemy beaten in the frame of a pause stands still while paused and walks off after it.
+		enemy.GetComponent<Health>().ReceiveDamage(400);
+		Host.Tap(level.pauseButton);
+		frozen = enemy.transform.position;
+		Host.Run(2);
+		Assert.Equal(frozen.x, enemy.transform.position.x, 3);
+		Host.Tap(GameObject.Find("Continue").transform.position);
+		Host.Run(2);
+		Assert.True(enemy.transform.position.x > frozen.x + 1);
 	}
 
 	[Fact]

@@ -48,6 +48,15 @@ public class ModeTests : GameTest
 		Assert.Equal(110, Control.achievements.getBestRecord());
 		Assert.Equal("medal3", record.GetComponent<SpriteRenderer>().sprite.name);
 		Assert.False(level.resistance.Buttons.activeSelf);
+
+		// A restart where the camera places through SetTowerTutorial switches that back on.
+		Object.Destroy(Camera.main.GetComponent<SetTower>());
+		Host.Step();
+		Camera.main.gameObject.AddComponent<SetTowerTutorial>().enabled = false;
+		level.resistance.ResetData();
+		Assert.True(Camera.main.GetComponent<SetTowerTutorial>().enabled);
+		Assert.Equal(1000, level.house.GetComponent<Health>().getHealth());
+		Assert.Equal(0, level.resistance.getRecord());
 	}
 
 	[Fact]
