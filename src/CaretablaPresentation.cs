@@ -42,7 +42,7 @@ public class CaretablaPresentation : MonoBehaviour
 				actual_scale.y - Time.deltaTime / scale_speed;
 		
        	gameObject.transform.rotation = Quaternion.Euler(actual_rotation);
-		gameObject.transform.localScale = actual_scale;
+		gameObject.transform.localScale = new Vector3(actual_scale.x, actual_scale.y, transform.localScale.z);
 
 		// At each limit the direction flips and a fresh speed is chosen.
 		if ((rotate.z > 0 && actual_rotation.z > rotate.z) || 

@@ -32,6 +32,7 @@ public class CustomScreenshot : MonoBehaviour {
 		screenshotTexture.ReadPixels (new Rect (minWidth, minHeight, maxWidth - minWidth, maxHeight - minHeight), 0, 0);
 		// Bytes and filename are only stored on this component; this class writes no file.
 		bytes = screenshotTexture.EncodeToPNG();
+		Destroy (screenshotTexture);
 		filename = ScreenshotName ();
 	}
 

@@ -19,12 +19,14 @@ public class GuarimberoStoreData : MonoBehaviour
 	public SpriteRenderer sprite;
 	public GameObject priceHolder;
 	public TextMesh priceText;
+	private Color priceColor;
 
 	void Start()
 	{
 		// Sets the price fields before update() reads them. Ownership from the switch is then
 		// replaced by the value held in GameControl.
 		setGuarimberoData();
+		priceColor = priceText.color;
 		// Register for event of currency change
 		StoreEvents.OnCurrencyBalanceChanged += onCurrencyBalanceChanged;
 
@@ -50,6 +52,8 @@ public class GuarimberoStoreData : MonoBehaviour
 	void update(){
 		// The price is hidden once the character is owned.
 		priceHolder.SetActive (!owned);
+		// An affordable price keeps its own colour.
+		priceText.color = priceColor;
 		// The larger field picks the currency, since every entry has a zero in the other field.
 		// For example, piro shows 1400 checked against "currency_lettuce", and free entries show 0
 		// coins.

@@ -16,12 +16,12 @@ public class HideMenu : MonoBehaviour {
     void OnMouseDown()
     {
         gameObject.transform.localScale = new Vector3( gameObject.transform.localScale.x - sz, gameObject.transform.localScale.y - sz, transform.localScale.z );
-        dragposition = Camera.main.WorldToViewportPoint (Input.mousePosition);
+        dragposition = Camera.main.ScreenToWorldPoint (Input.mousePosition);
     }
     void OnMouseUp()
     {
         // Only a release with little horizontal movement hides both menus.
-        if(Mathf.Abs(dragposition.x - Camera.main.WorldToViewportPoint (Input.mousePosition).x) < 1.0f){
+        if(Mathf.Abs(dragposition.x - Camera.main.ScreenToWorldPoint (Input.mousePosition).x) < 1.0f){
             menu1.Hide();
             menu2.Hide();
         }

@@ -16,8 +16,8 @@ public class ItemsQuantity : MonoBehaviour {
         // value.
         objects_index = GameControl.control.objectsGuarimba[array_index].getIndexObjectEquipped();
         if(objects_index != -1){
-                quantityText.text = qtty.ToString();
                 qtty = GameControl.control.objectsOwned[objects_index].getQuantity();
+                quantityText.text = qtty.ToString();
         }
         // In store mode, a count of zero or less drops this slot's selection.
         if(store && qtty <= 0){

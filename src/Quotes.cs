@@ -23,6 +23,17 @@ public class Quotes : MonoBehaviour
     public TextAsset quotes_english;
     public TextAsset quotes_spanish;
     private TextAsset txtdoc;
+    // The layout set in the scene, kept so that each tapped quote starts from it again.
+    private Vector3 pos1Start, pos2Start, pos3Start;
+    private int fontSizeStart;
+
+    void Awake()
+    {
+        pos1Start = mesh1.transform.position;
+        pos2Start = mesh2.transform.position;
+        pos3Start = mesh3.transform.position;
+        fontSizeStart = mesh1.fontSize;
+    }
 
     //Check if the object has a trigger colaider. If not, one will be added upon start.
 
@@ -78,8 +89,9 @@ public class Quotes : MonoBehaviour
 
 		// l is the per-line width: a word joins a line only while length + word + 1 < l. Example:
 		// a 30-character line and a 4-character word gives 35 < 35, false, so the word moves on.
-		// Quotes of 120 characters or fewer keep 35 and leave font sizes untouched.
+		// Quotes of 120 characters or fewer keep 35 and the scene's font size.
 		int l = 35;
+		mesh1.fontSize = fontSizeStart; mesh4.fontSize = fontSizeStart; mesh3.fontSize = fontSizeStart; mesh2.fontSize = fontSizeStart;
 
 		if(stringsLength >205){
 			l= 52;
@@ -197,12 +209,12 @@ public class Quotes : MonoBehaviour
 		}
 
 		//Vertically center the used lines
-		Vector3 pos1 = mesh1.transform.position;
-		Vector3 pos2 = mesh2.transform.position;
-		Vector3 pos3 = mesh3.transform.position;
+		Vector3 pos1 = pos1Start;
+		Vector3 pos2 = pos2Start;
+		Vector3 pos3 = pos3Start;
 
-        // The closing quote marks go on the last used line. With four lines the positions are left
-        // as they are.
+        // The closing quote marks go on the last used line. With four lines the positions are the
+        // scene's.
         if(!string.IsNullOrEmpty(cita4))
 		{
             cita4 = cita4 + "''";

@@ -13,15 +13,14 @@ public class RandomColor : MonoBehaviour {
 			int randomSelect = Random.Range (0, 3);
 			switch (randomSelect) {
 			case 0:
-				// One channel is always zero and the others stay below 0.3. Alpha is 0, so the
-				// sprite becomes fully transparent unless its shader ignores alpha.
-				sprite.color = new Vector4 (0f, Random.Range (0f, 0.3f), Random.Range (0f, 0.3f), 0f);
+				// One channel is always zero and the others stay below 0.3, fully opaque.
+				sprite.color = new Vector4 (0f, Random.Range (0f, 0.3f), Random.Range (0f, 0.3f), 1f);
 				break;
 			case 1:
-				sprite.color = new Vector4 (Random.Range (0f, 0.3f), 0f, Random.Range (0f, 0.3f), 0f);
+				sprite.color = new Vector4 (Random.Range (0f, 0.3f), 0f, Random.Range (0f, 0.3f), 1f);
 				break;
 			case 2:
-				sprite.color = new Vector4 (Random.Range (0f, 0.3f), Random.Range (0f, 0.3f), 0f, 0f);
+				sprite.color = new Vector4 (Random.Range (0f, 0.3f), Random.Range (0f, 0.3f), 0f, 1f);
 				break;
 			}
 		}

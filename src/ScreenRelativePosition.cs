@@ -11,11 +11,14 @@ public class ScreenRelativePosition : MonoBehaviour {
 	public bool update;
 
 	private Camera camera;
+	// The height placed in the scene, which the _ONLY edges keep.
+	private float y;
 	
 	
 	void Awake()
 	{
 		camera = Camera.main;
+		y = transform.position.y;
 		UpdatePosition();
 
 		// Without update the object is placed once in Awake and the component disabled. If it is
@@ -51,9 +54,8 @@ public class ScreenRelativePosition : MonoBehaviour {
 
 		case ScreenEdge.RIGHT_ONLY:
 			pos.x = camera.aspect * camera.orthographicSize + xOffset+camera.transform.position.x;
-			// The _ONLY cases add yOffset and the camera y to the current y, so each call shifts y
-			// again.
-			pos.y = transform.position.y + yOffset+camera.transform.position.y;
+			// The _ONLY cases add yOffset and the camera y to the height placed in the scene.
+			pos.y = y + yOffset+camera.transform.position.y;
 			break;
 
 
@@ -67,7 +69,7 @@ public class ScreenRelativePosition : MonoBehaviour {
 
 		case ScreenEdge.LEFT_ONLY:
 			pos.x = -camera.aspect * camera.orthographicSize + xOffset+camera.transform.position.x;
-			pos.y = transform.position.y + yOffset+camera.transform.position.y;
+			pos.y = y + yOffset+camera.transform.position.y;
 			break;
 
 

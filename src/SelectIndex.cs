@@ -12,10 +12,12 @@ public class SelectIndex : MonoBehaviour
 	private int money, gems;
     public GameObject priceHolder;
     public TextMesh priceText;
+	private Color priceColor;
 
 	// Use this for initialization
 	void Start () {
 		setPrices ();
+		priceColor = priceText.color;
 		// The matching unsubscribe is in OnDestroy.
 		StoreEvents.OnCurrencyBalanceChanged += onCurrencyBalanceChanged;
 		// This overrides the owned flag that setPrices sets for indices 0 and 1.
@@ -37,8 +39,9 @@ public class SelectIndex : MonoBehaviour
 		priceHolder.SetActive(!owned);
 		int lettuceBalance = StoreInventory.GetItemBalance("currency_lettuce");
 		int coinBalance = StoreInventory.GetItemBalance("currency_coin");
-		// Red means the balance of the pricing currency cannot cover the cost. This method only
-		// ever sets red.
+		// Red means the balance of the pricing currency cannot cover the cost; otherwise the price
+		// keeps its own colour.
+		priceText.color = priceColor;
 		if ((gems > money && lettuceBalance < gems) ||
 			(money > gems && coinBalance < money)) {
 			priceText.color = Color.red;

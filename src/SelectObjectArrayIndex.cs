@@ -14,9 +14,11 @@ public class SelectObjectArrayIndex : MonoBehaviour {
 	private int money,gems;
 	public GameObject priceHolder;
 	public TextMesh priceText;
+	private Color price_color;
 
 	void Start(){
 		setPrices ();
+		price_color = priceText.color;
 		// Runs after setPrices, so the saved owned state replaces the flag setPrices sets for
 		// indices 0 and 1.
 		owned = GameControl.control.objectsGuarimba[index].isOwned();
@@ -40,7 +42,9 @@ public class SelectObjectArrayIndex : MonoBehaviour {
 		int lettuce_balance = StoreInventory.GetItemBalance ("currency_lettuce");
 		int coin_balance = StoreInventory.GetItemBalance ("currency_coin");
 		
-		// Red when the balance of the item's own price currency is below its price.
+		// Red when the balance of the item's own price currency is below its price, else its own
+		// colour.
+		priceText.color = price_color;
 		if((gems > money && lettuce_balance < gems) || (money > gems && coin_balance < money)) {
 			priceText.color = Color.red;
 		}

@@ -85,7 +85,7 @@ public class StoreTutorial : MonoBehaviour {
 			pos2.z = -9f;
 			star_anim.SetBool("byebye", true);
 			cloud_anim.SetBool("byebye", true);
-		} else {
+		} else if (i < 4) {
 			// The focuser takes the camera x outright while star and cloud add it as an offset; z
 			// -9 keeps all three in front.
 			pos.x = Camera.main.transform.position.x;

@@ -49,6 +49,27 @@ public class StoreTests : GameTest
 			Assert.Equal(level == 12 ? "clean_da_city" : level == 18 ? "level_3waves" : "worldmap", Application.loadedLevelName);
 			Host.Reset(); Host.DataPath = path;
 		}
+
+		// A tapped quote card lays each new quote out from the scene's place and font size.
+		Quotes card = null;
+		Host.Scene(() =>
+		{
+			new GameObject("GameControl").AddComponent<GameControl>();
+			Scenes.MainCamera();
+			card = Prefabs.Wire(new GameObject("QuoteCard").AddComponent<Quotes>().gameObject).GetComponent<Quotes>();
+			card.mesh1.transform.position = new Vector3(0, 1.2f, 0);
+			card.mesh1.fontSize = 30;
+			card.quotes_english = new TextAsset("Short|Author");
+		});
+		Host.Step();
+		Assert.Equal(0.36f, card.mesh1.transform.position.y, 3);
+		card.quotes_english = new TextAsset(string.Join(" ", System.Linq.Enumerable.Repeat("word", 50)));
+		Host.Tap(card.transform.position);
+		Assert.Equal(1.2f, card.mesh1.transform.position.y, 3);
+		Assert.Equal(20, card.mesh1.fontSize);
+		card.quotes_english = new TextAsset("Short|Author");
+		Host.Tap(card.transform.position);
+		Assert.Equal(30, card.mesh1.fontSize);
 	}
 
 	[Fact]

@@ -259,7 +259,9 @@ namespace UnityEngine
 				if (mouseTarget == go) mouseTarget = null;
 				return;
 			}
-			Component comp = (Component)o;
+			Component comp = o as Component;
+			// An asset (a texture) is only marked destroyed.
+			if (comp == null) { o.destroyed = true; return; }
 			if (comp is Transform && !comp.go.destroyed) { DestroyNow(comp.go); return; }
 			if (comp.awoken && comp is Behaviour && ((Behaviour)comp).enabled && comp.go.activeInHierarchy) Send(comp, "OnDisable");
 			if (comp.awoken) Send(comp, "OnDestroy");
