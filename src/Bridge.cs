@@ -32,16 +32,15 @@ public class Bridge : MonoBehaviour {
 	
 	public void CloseBridge() {
 		GameObject[] Gs = GameObject.FindGameObjectsWithTag("Guarimbero");
-		bool empty=false;
+		bool occupied=false;
 		for(int i=0;i<Gs.Length;i++)
 		{
 			PassTheBridge g= Gs[i].GetComponent<PassTheBridge>();
-			// The bridge stays open while any unit bound to it is still passing or retiring. The
-			// name empty really means occupied.
+			// The bridge stays open while any unit bound to it is still passing or retiring.
 			if((g!=null && g.bridge==gameObject && g.passing)||(g!=null && g.bridge==gameObject && g.retiring))
-			{empty=true;break;}
+			{occupied=true;break;}
 		}
-		if(!empty) 
+		if(!occupied) 
 		animator.SetBool("open",false);
 		people=null;
 		enabled = false;

@@ -16,10 +16,6 @@ public class ContinueGame : MonoBehaviour {
 		// so a drag does not resume.
 		if (Mathf.Abs (pos.x - Camera.main.ScreenToWorldPoint(Input.mousePosition).x) < 1f) {
 			if (Mathf.Abs (pos.y - Camera.main.ScreenToWorldPoint(Input.mousePosition).y) < 1f) {
-				GameObject gamelogc = GameObject.Find("GameLogic");
-				GameLogic gamelogic = gamelogc.GetComponent<GameLogic>();
-				GamelogicResistance gamelogic2 = gamelogc.GetComponent<GamelogicResistance>();
-				GamelogicCleanDaCity gamelogic3 = gamelogc.GetComponent<GamelogicCleanDaCity>();
 				// Unpauses before the menu is removed.
 				GameObject.Find("PauseMenuButton").GetComponent<PauseMenu>().PauseGame(false);
 				Destroy (destroyThisMenu);

@@ -57,10 +57,10 @@ public class EnemyProjectile : MonoBehaviour {
         if (col.tag == "Barricade"){
             if (col.GetComponentInParent<Health>() != null)
             {
-                int rand = col.GetComponentInParent<BarricadeDefenseProbability>().getDefenseProbability();
+                int probability = col.GetComponentInParent<BarricadeDefenseProbability>().getDefenseProbability();
                 // The integer max is exclusive, so this is 0..99.
-                int rand2 = Random.Range(0, 100);
-                if (rand2 < rand)
+                int roll = Random.Range(0, 100);
+                if (roll < probability)
                 {
                     col.GetComponentInParent<Health>().ReceiveDamage(Damage);
                     StartCoroutine(DestroyOnAudioFinish());

@@ -21,9 +21,9 @@ public class EnergyBar : MonoBehaviour {
 			// At 0.7 and above the colour goes from yellow to green (0.85 gives red 0.5). Below
 			// 0.7 it goes from red at 0 to yellow.
 			if(energyPorcentage.HealthPercentage()>=0.7)
-				energy.GetComponent<SpriteRenderer>().color = (Color) new Vector4((1-energyPorcentage.HealthPercentage())/0.3f,1,0,1);
+				energy.GetComponent<SpriteRenderer>().color = new Vector4((1-energyPorcentage.HealthPercentage())/0.3f,1,0,1);
 			else
-				energy.GetComponent<SpriteRenderer>().color = (Color) new Vector4(1,energyPorcentage.HealthPercentage()/0.7f,0,1);
+				energy.GetComponent<SpriteRenderer>().color = new Vector4(1,energyPorcentage.HealthPercentage()/0.7f,0,1);
 			
 		}else
 			gameObject.SetActive(false);

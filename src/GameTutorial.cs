@@ -107,10 +107,10 @@ public class GameTutorial : MonoBehaviour
 	
 	/// <summary>
 	/// Waits while the unit still has GuarimberoMovement, then counts cd down and spawns one food
-	/// by hand. The food is looked up by its clone name. dialogeIndex is passed on to the hand
+	/// by hand. The food is looked up by its clone name. dialogueIndex is passed on to the hand
 	/// pointer.
 	/// </summary>
-	private IEnumerator SearchFood (int dialogeIndex)
+	private IEnumerator SearchFood (int dialogueIndex)
 	{
 		while (food == null) {
 			if (cacerola.GetComponent<GuarimberoMovement> ()) {
@@ -129,7 +129,7 @@ public class GameTutorial : MonoBehaviour
 		// 11 turns it back on.
 		cacerola.GetComponent<IncomeIncrease> ().enabled = false;
 		SetFoodToScene ();
-		hand.HandTeach (dialogeIndex);
+		hand.HandTeach (dialogueIndex);
 	}
 
 	/// <summary>
@@ -471,8 +471,8 @@ public class GameTutorial : MonoBehaviour
 				tiles_objects[i].transform.position = pos;
 			}
 			DeactivateGuarimberoButton (attack);
-			attack.GetComponent<SwitchPos>().buttonsGroup2.posz = -1;
-			defense.GetComponent<SwitchPos>().buttonsGroup1.posz = -1;
+			attack.GetComponent<SwitchPos>().buttonsGroup2.posz = buttons_zpos;
+			defense.GetComponent<SwitchPos>().buttonsGroup1.posz = buttons_zpos;
 			Vector3 z_pos = retire.transform.position;
 			z_pos.z = -9;
 			retire.transform.position = z_pos;
@@ -622,14 +622,14 @@ public class GameTutorial : MonoBehaviour
 	private void SetEnemyMove ()
 	{
 		enemy.AddComponent<EnemyMoveTutorial> ();
-		EnemyMoveTutorial emt1 = enemy.GetComponent<EnemyMoveTutorial> ();
-		EnemyMove emt2 = enemy.GetComponent<EnemyMove> ();
+		EnemyMoveTutorial tutorialMove = enemy.GetComponent<EnemyMoveTutorial> ();
+		EnemyMove enemyMove = enemy.GetComponent<EnemyMove> ();
 		// The speed is copied before EnemyMove is destroyed. Its large idle_time keeps the enemy
 		// waiting until step 11 lowers it to 5 s.
-		emt1.setMovementSpeed (emt2.getMovementSpeed ());
-		emt1.idle_time = 999.0f;
-		emt1.steps = 4;
-		emt1.canmove = true;
+		tutorialMove.setMovementSpeed (enemyMove.getMovementSpeed ());
+		tutorialMove.idle_time = 999.0f;
+		tutorialMove.steps = 4;
+		tutorialMove.canmove = true;
 		Destroy (enemy.GetComponent<EnemyMove> ());
 		Destroy (enemy.GetComponent<EnemyHit> ());
 	}

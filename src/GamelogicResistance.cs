@@ -62,7 +62,7 @@ public class GamelogicResistance : MonoBehaviour {
             if (!house.alive&&!recordMenuCreating)
             {
                 Debug.Log("Game Over, Your best: " + record);
-                GameOvar();
+                GameOver();
             }
             yield return new WaitForSeconds(1);
         }
@@ -74,7 +74,7 @@ public class GamelogicResistance : MonoBehaviour {
         resistanceWave.NewWave(++waveLevel, currentWave);
     }
 
-    private void GameOvar()
+    private void GameOver()
     {
         runWave = false;
         currentWave.StopWave();
@@ -211,7 +211,7 @@ public class GamelogicResistance : MonoBehaviour {
         StopAllCoroutines();
         runner_isactive = false;
         recordMenuCreating = false;
-        // Placing is switched back on, on whichever of the two the main camera has, as GameOvar
+        // Placing is switched back on, on whichever of the two the main camera has, as GameOver
         // switched it off.
         if (Camera.main.GetComponent<SetTower>())
             Camera.main.GetComponent<SetTower>().enabled = true;

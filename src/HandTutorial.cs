@@ -43,7 +43,7 @@ public class HandTutorial : MonoBehaviour {
 	}
 	
 	public void HandTeach(int i){
-		base.enabled = true;
+		enabled = true;
 		index = i;
 		gameObject.transform.localScale = new Vector3(2.2f,2.2f,1);
 		sprite.renderer.enabled = false;

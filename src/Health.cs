@@ -57,8 +57,8 @@ public class Health : MonoBehaviour {
                 else/*En el nivel 1*/
                 {
                     GamelogicResistance gr = gamelogic.GetComponent<GamelogicResistance>();
-                    int tostarraya = gameObject.GetComponent<EnemyStats>().getIndex();
-                    gr.addPoint(tostarraya);
+                    int enemyIndex = gameObject.GetComponent<EnemyStats>().getIndex();
+                    gr.addPoint(enemyIndex);
                 }
 				GameControl.control.achievements.addEnemiesTired(this.gameObject.GetComponent<Index>().store_index);
                 // Without a collider, Hit.HitEnemy treats the enemy as gone.

@@ -17,19 +17,19 @@ public class Hurt : MonoBehaviour {
 	}
 
 	// Devuelve poco a poco el color normal a los sprites
-	IEnumerator PaintHurt(float tyme)
+	IEnumerator PaintHurt(float fadeTime)
 	{
 		// The extra 0.5 keeps the fade at least 0.5 and the divisor nonzero when intensity is 0.
-		tyme += 0.5f;
+		fadeTime += 0.5f;
 		if (sprites != null)
 		{
-			// Each step covers 0.042/tyme of the remaining distance, e.g. intensity 1 gives 2.8%
+			// Each step covers 0.042/fadeTime of the remaining distance, e.g. intensity 1 gives 2.8%
 			// every 0.042 s, until blue reaches 0.99.
 			while (color_lerp.b < 0.99f)
 			{
-				color_lerp = Color.Lerp(color_lerp, Color.white, yield_time / tyme);
+				color_lerp = Color.Lerp(color_lerp, Color.white, yield_time / fadeTime);
 				PaintSprites(color_lerp);
-				gameObject.transform.rotation = Quaternion.Lerp(gameObject.transform.rotation, Quaternion.identity, yield_time / tyme);
+				gameObject.transform.rotation = Quaternion.Lerp(gameObject.transform.rotation, Quaternion.identity, yield_time / fadeTime);
 				yield return new WaitForSeconds(yield_time);
 			}
 		}
@@ -37,7 +37,7 @@ public class Hurt : MonoBehaviour {
 		{
 			// Start has not run yet, so sprites are fetched and the fade restarts.
 			sprites = gameObject.GetComponentsInChildren<SpriteRenderer>();
-			StartCoroutine(PaintHurt(tyme));
+			StartCoroutine(PaintHurt(fadeTime));
 			yield break;
 		}
 		// Snaps to exact white and upright after the gradual fade.
@@ -53,7 +53,7 @@ public class Hurt : MonoBehaviour {
 			intensity = Mathf.Min(damage / (initHealth * 0.04f), 1);
 
 		// Full intensity gives (1, 0.1, 0), a red-orange tint.
-		color_lerp = (Color) new Vector4(1, 1 - 0.9f * intensity, 1 - intensity, 1);
+		color_lerp = new Vector4(1, 1 - 0.9f * intensity, 1 - intensity, 1);
 		if (sprites != null)
 		{
 			PaintSprites(color_lerp);

@@ -17,7 +17,7 @@ public class ResistanceWave : MonoBehaviour {
 	/// The arrays are indexed by enemy slot and must match the order of EnemiesSet's enemies; all
 	/// need at least 6 entries.
 	/// </summary>
-	private float[] percentage_init = {100f, 30f, 10f, 30f, 25f, 25f}; //cucumber, orange, bee, pepperred, eggplant, broccoli
+	private float[] percentage_init = {100f, 30f, 10f, 30f, 25f, 25f}; //rolitranco, polizonte, colectivo, antimotin, lacramogenas, mototaisi
 	private float[] percentage_final = {17f, 16f, 18f, 24f, 10f, 15f};
 	private int[] from_wave = { 1, 3, 3, 4, 6, 7};
 	private int[] to_wave = { 8, 8, 10, 12, 12, 14 };

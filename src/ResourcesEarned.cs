@@ -7,7 +7,7 @@ public class ResourcesEarned : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Vector3 temp = gameObject.transform.position;
-		float screenRatio = (float)Screen.width / (float)Screen.height;
+		float screenRatio = (float)Screen.width / Screen.height;
 		if (screenRatio > 1.3f && screenRatio < 1.4f) {//long
 			temp.x = 0.88f;
 		}

@@ -17,10 +17,10 @@ public class RestartController : MonoBehaviour {
         {
             if(Mathf.Abs(pos.y - Camera.main.ScreenToWorldPoint(Input.mousePosition).y) < 0.4f) 
             {
-                GameObject GameLogic = GameObject.Find("GameLogic");
+                GameObject gameLogic = GameObject.Find("GameLogic");
                 // Scenes without RestartGame restart by loading the tutorial scene.
-                if(GameLogic.GetComponent<RestartGame>())
-                    GameLogic.GetComponent<RestartGame>().Restart(destroyThisMenu);
+                if(gameLogic.GetComponent<RestartGame>())
+                    gameLogic.GetComponent<RestartGame>().Restart(destroyThisMenu);
                 else
                     Application.LoadLevel("tutorial");
             }

@@ -19,17 +19,17 @@ public class RestartGame : MonoBehaviour {
 	public void Restart (GameObject menu) {
         Destroy(menu);
 
-	    GameLogic logic = GetComponent<GameLogic>() as GameLogic;
-		GamelogicResistance cLogic = GetComponent<GamelogicResistance>() as GamelogicResistance;
-		GamelogicCleanDaCity pLogic = GetComponent<GamelogicCleanDaCity>() as GamelogicCleanDaCity;
+	    GameLogic logic = GetComponent<GameLogic>();
+		GamelogicResistance resistanceLogic = GetComponent<GamelogicResistance>();
+		GamelogicCleanDaCity cleanLogic = GetComponent<GamelogicCleanDaCity>();
 
 		// Only the first game logic type found is used, in the same order as PauseMenu.
 		if(logic != null)
 			logic.ShowButtons(true);
-		else if(cLogic!=null) 
-			cLogic.ShowButtons(true);
-		else if(pLogic!=null)
-			pLogic.ShowButtons(true);
+		else if(resistanceLogic!=null) 
+			resistanceLogic.ShowButtons(true);
+		else if(cleanLogic!=null)
+			cleanLogic.ShowButtons(true);
 
         // Destroy takes effect at the end of the frame, so the pause code below still finds these
         // objects by tag this frame.
@@ -37,10 +37,10 @@ public class RestartGame : MonoBehaviour {
         
 	    if (logic != null)
 	        logic.ResetData();
-		else if(cLogic !=null)
-			cLogic.ResetData();
-		else if (pLogic !=null)
-			pLogic.ResetData();
+		else if(resistanceLogic !=null)
+			resistanceLogic.ResetData();
+		else if (cleanLogic !=null)
+			cleanLogic.ResetData();
 		
         if(escr != null)
         {
@@ -58,7 +58,7 @@ public class RestartGame : MonoBehaviour {
 
 		// The wave message is kept in CleanDaCity mode. Find only sees active objects, so this is
 		// skipped when it is already hidden.
-		if(!pLogic && GameObject.Find("WaveMessage"))
+		if(!cleanLogic && GameObject.Find("WaveMessage"))
 			GameObject.Find("WaveMessage").SetActive(false);
 
 		GameObject enemyTimer = GameObject.Find("EnemyTimer");

@@ -46,14 +46,14 @@ public class Retire : MonoBehaviour
         {
             // If the retiring unit is the tile selected for the retire button, the selection is
             // cleared first.
-            GameObject RetireButtons = GameObject.Find("RetireButton");
-            if (RetireButtons != null)
+            GameObject retireButton = GameObject.Find("RetireButton");
+            if (retireButton != null)
             {
-                RetireGuarimbero RetireGuarimberoScript = RetireButtons.GetComponent<RetireGuarimbero>();
-                if ((RetireGuarimberoScript.tile != null)
-                    && (RetireGuarimberoScript.tile.Tower == this.gameObject))
+                RetireGuarimbero retireScript = retireButton.GetComponent<RetireGuarimbero>();
+                if ((retireScript.tile != null)
+                    && (retireScript.tile.Tower == this.gameObject))
                 {
-                    RetireGuarimberoScript.removeSelection();
+                    retireScript.removeSelection();
                 }
             }
             gameObject.GetComponent<Hurt>().CleanHurt();

@@ -28,17 +28,17 @@ public class SelectTile : MonoBehaviour {
 		{
 			// A free tile may still sit under a placed defender's collider, so it is looked up on
 			// the Guarimbero layer first.
-			RaycastHit2D hitt = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero, 5f, (1 << LayerMask.NameToLayer("Guarimbero")));
-			if( hitt.collider != null && hitt.transform.GetComponent<Tile>() != null )
+			RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero, 5f, (1 << LayerMask.NameToLayer("Guarimbero")));
+			if( hit.collider != null && hit.transform.GetComponent<Tile>() != null )
 			{
-				retireButton.selectTile( hitt.transform.GetComponent<Tile>().tile);
+				retireButton.selectTile( hit.transform.GetComponent<Tile>().tile);
 			}
 			else
 			{
 				retireButton.removeSelection();
-				hitt = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero, 5f, (1 << LayerMask.NameToLayer("Enemy")));
+				hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero, 5f, (1 << LayerMask.NameToLayer("Enemy")));
 				
-				if( hitt.collider != null)
+				if( hit.collider != null)
 				{
 
 					// Toggling off and on restarts the bar object so it reappears for the newly
@@ -46,10 +46,10 @@ public class SelectTile : MonoBehaviour {
 					energybarEnemy.SetActive(false);
 					energybarEnemy.SetActive(true);
 
-					energybarEnemy.transform.position = EnemyBarPos( hitt.collider.name ,hitt.collider.transform.position);
-					energybarEnemy.GetComponent<EnergyBar>().energyPorcentage = hitt.collider.GetComponent<Health>();
+					energybarEnemy.transform.position = EnemyBarPos( hit.collider.name ,hit.collider.transform.position);
+					energybarEnemy.GetComponent<EnergyBar>().energyPorcentage = hit.collider.GetComponent<Health>();
 					energybarEnemy.GetComponent<EnergyBarPos>().enabled =  true;
-					energybarEnemy.GetComponent<EnergyBarPos>().SetFixer(fix_x, hitt.transform);
+					energybarEnemy.GetComponent<EnergyBarPos>().SetFixer(fix_x, hit.transform);
 				}
 			}
 		}

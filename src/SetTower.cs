@@ -24,7 +24,7 @@ public class SetTower : MonoBehaviour {
 	/// </summary>
 	public bool PlaceTower(GameObject obj, int price, int array_index)
 	{
-		Vector2 pos = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		Vector2 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		RaycastHit2D hit = Physics2D.Raycast(pos, Vector2.zero);
 
 		// A miss keeps the Tile from the last hit, so placement can still land on the previously
@@ -132,7 +132,7 @@ public class SetTower : MonoBehaviour {
 	/// </summary>
 	public void MakeShadow(GameObject obj, int price){
 
-		Vector2 pos = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		Vector2 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		RaycastHit2D hit = Physics2D.Raycast(pos, Vector2.zero);
 		
 

@@ -16,7 +16,7 @@ public class Shoot : MonoBehaviour {
 	
 	void Start(){
 		// Ray origin is cached once, so the defender must not move after Start.
-		proyectile_pos = (Vector2) gameObject.transform.position;
+		proyectile_pos = gameObject.transform.position;
 		proyectile_pos.y += raycast_fix;
 		index = gameObject.GetComponent<Index>().store_index;
 	

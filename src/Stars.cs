@@ -53,7 +53,7 @@ public class Stars : MonoBehaviour {
 		// Below 5000 the step factor grows while counting and shrinks once matched. Above that,
 		// the catch-up speeds up at 80%, 90% and 95% of the score.
 		if (score < 5000) {
-			this.lerpScore = (int)Mathf.Lerp (lerpScore, score, speed * timer);
+			lerpScore = (int)Mathf.Lerp (lerpScore, score, speed * timer);
 
 			if (score == lerpScore) {
 				timer = Mathf.Clamp (timer - Time.deltaTime, 0f, 1f);
@@ -61,11 +61,11 @@ public class Stars : MonoBehaviour {
 				timer = Mathf.Clamp (timer + Time.deltaTime, 0f, 1f);
 			}
 		} else {
-			if ((float)lerpScore < score * 0.8) {
+			if (lerpScore < score * 0.8) {
 				lerpScore = (int)Mathf.Lerp(lerpScore , score, Time.deltaTime);
-			} else if((float)lerpScore < score*0.9) {
+			} else if(lerpScore < score*0.9) {
 				lerpScore = (int)Mathf.Lerp(lerpScore , score, Time.deltaTime/0.5f);
-			} else if((float)lerpScore < score*0.95){
+			} else if(lerpScore < score*0.95){
 				lerpScore = (int)Mathf.Lerp(lerpScore , score, Time.deltaTime/0.1f);
 			} else {
 				lerpScore = (int)Mathf.Lerp(lerpScore , score, Time.deltaTime/0.01f);
@@ -85,8 +85,8 @@ public class Stars : MonoBehaviour {
 	{
 		// Faster kills score higher. Example: base 1000 and a 10 s average enemy life give
 		// 1000·15/10 = 1500.
-		float LEVEL_TIME = gamelogic.getEnemiesLifeTime()/gamelogic.getTotalEnemies();
-		return (int)(LEVEL_SCORE.getScoreBase()*TIEMPO_PROMEDIO_VIDA_ESTATICO/LEVEL_TIME);
+		float averageLifeTime = gamelogic.getEnemiesLifeTime()/gamelogic.getTotalEnemies();
+		return (int)(LEVEL_SCORE.getScoreBase()*TIEMPO_PROMEDIO_VIDA_ESTATICO/averageLifeTime);
 	}
 
 	public int getScore(){
@@ -95,7 +95,7 @@ public class Stars : MonoBehaviour {
 	private int getCoinsEarned() {
 		// Coins scale with score relative to the 3-star score. Example: 1500 of 3000 with money
 		// base 200 gives 100, plus enemy coins.
-		return (int)((float)score / (float)LEVEL_SCORE.getStar3Score () * LEVEL_SCORE.getMoneyBase ()) + gamelogic.getEnemiesCoinsReward();
+		return (int)((float)score / LEVEL_SCORE.getStar3Score () * LEVEL_SCORE.getMoneyBase ()) + gamelogic.getEnemiesCoinsReward();
 	}
 	private void GiveRewards () {
 		// Level data is updated before GiveLettucesReward reads RewardStar1 to 3 from the same

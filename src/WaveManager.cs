@@ -63,7 +63,7 @@ public class WaveManager : MonoBehaviour {
 		}
 	}
 
-	int pos = -1;
+	int tanquetaPos = -1;
 	void Update () {
 		if (runWave ) {
 			if (cd > 0) {
@@ -86,8 +86,8 @@ public class WaveManager : MonoBehaviour {
 	public void InstantiateEnemy(){ 
 
 		Vector3 pos = new Vector3();
-		int numRand = GetEnemyIndex (0, Random.Range(0,100), 0); //se crea el numero random, se pasa como parametro
-		GameObject prefab = enemies [numRand].getPrefab (); 
+		int enemyIndex = GetEnemyIndex (0, Random.Range(0,100), 0); //se crea el numero random, se pasa como parametro
+		GameObject prefab = enemies [enemyIndex].getPrefab (); 
 		YaxisPosition yaxis_pos = prefab.GetComponent<YaxisPosition> ();
 
 
@@ -223,9 +223,8 @@ public class WaveManager : MonoBehaviour {
 	}
 	private int GetTanquetaPos(){
 		// Random only the first time, then strictly alternates 0 and 1.
-		int num  = pos == -1 ? Random.Range(0,2) : (pos == 0 ? 1 : 0);
-		pos = num;
-		return num;
+		tanquetaPos = tanquetaPos == -1 ? Random.Range(0,2) : (tanquetaPos == 0 ? 1 : 0);
+		return tanquetaPos;
 	}
 	
 	public float WaveDuration(){ //duracion de la ola

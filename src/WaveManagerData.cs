@@ -115,7 +115,7 @@ public class WaveManagerData{
 		enemies[0]=new WaveEnemy(EnemiesSet.control.getEnemy(EnemiesSet.Enemy.ROLITRANCO),100);
 
 		// This first wave has a quantity of 0 and zero pause and cooldown, so it spawns nothing
-		// and presumably passes straight on to wave 2. The two later waves reuse the same
+		// and GameLogic passes straight on to wave 2. The two later waves reuse the same
 		// single-entry array, which gives each of them a 100% ROLITRANCO pool.
 		waveenemies[0]=new WaveEnemiesData(0,enemies,0,0);
 
