@@ -71,8 +71,7 @@ public class AdsManager : MonoBehaviour
 	IEnumerator ShowVideoCooldown(){
 		while (true) {
 			if (GameControl.control.adsCd < 0f && !Advertisement.isShowing && Advertisement.isReady ()) {
-				if
-					(!showingVideo)
+				if (!showingVideo)
 					ShowVideo ();
 			} else if (GameControl.control.adsCd >= 0f && !Advertisement.isShowing) {
 				GameControl.control.adsCd--;

@@ -20,6 +20,6 @@ public class DisableAfterTime : MonoBehaviour
     private void OnEnable()
     {
         // The coroutine runs on this object, so disabling it early cancels the timer.
-        base.StartCoroutine(this.DisableOnTime(20f));
+        StartCoroutine(DisableOnTime(20f));
     }
 }

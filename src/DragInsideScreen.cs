@@ -31,7 +31,7 @@ public class DragInsideScreen : MonoBehaviour
 	{
 		// Half of the visible width in world units. For example, size 5 on 1920×1080 gives about
 		// 8.9.
-		cameraWidth = Camera.main.camera.orthographicSize * Screen.width/Screen.height;
+		cameraWidth = Camera.main.orthographicSize * Screen.width/Screen.height;
 		// Half of the limit sprite's width, plus a margin scaled by sensitivity. The camera x
 		// offset plus cameraWidth must stay within this.
 		limit = Mathf.Abs(sprite_limit.bounds.max.x - sprite_limit.bounds.min.x)/2 + offset_limit/sensitivity;

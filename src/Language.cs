@@ -42,9 +42,7 @@ public class Language : MonoBehaviour
     /// </summary>
     int getSystemLanguage()
     {
-        SystemLanguage systemLanguage;
-        systemLanguage = Application.systemLanguage;
-        switch (systemLanguage.ToString())
+        switch (Application.systemLanguage.ToString())
         {
             case "English":
                 return 0;

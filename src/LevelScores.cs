@@ -3,7 +3,7 @@
 /// </summary>
 public static class LevelScores {
 
-	// The first commit holds no values for this game data; these are the plainest that give each
+	// No file gives values for this game data; these are the plainest that give each
 	// level reachable stars. A campaign score is scoreBase·15 / the average enemy lifetime
 	// (Stars.cs), so with a score base of 1000 the stars come at an average of 20 s, 15 s and
 	// 10 s. Clean Da City (12) scores 40 per piece of garbage cleaned in 60 s

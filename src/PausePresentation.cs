@@ -11,9 +11,9 @@ public class PausePresentation : MonoBehaviour {
 		// A tiny positive timeScale, not zero, slows time almost to a stop.
 		Time.timeScale = 0.00001f;
 		Camera.main.audio.Pause ();
-		GameObject czGO = GameObject.Find ("caretablas");
-		if (czGO) {
-			caretablasAudio = GameObject.Find ("caretablas").GetComponent<AudioSource> ();
+		GameObject caretablas = GameObject.Find ("caretablas");
+		if (caretablas) {
+			caretablasAudio = caretablas.GetComponent<AudioSource> ();
 			if (caretablasAudio.isPlaying) {
 				wasPlaying = true;
 				caretablasAudio.Pause ();

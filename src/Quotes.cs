@@ -11,8 +11,7 @@ using UnityEngine;
 public class Quotes : MonoBehaviour 
 {
     /// <summary>
-    /// The quote fills mesh1, then mesh2, mesh3 and mesh4 in that order. mesh2 shows cita3 and
-    /// mesh3 shows cita2.
+    /// The quote fills mesh1, then mesh2, mesh3 and mesh4 in that order.
     /// </summary>
     public TextMesh mesh1;
     public TextMesh mesh2;
@@ -75,15 +74,10 @@ public class Quotes : MonoBehaviour
 		// attributions shrink the font too.
 		int stringsLength = txtLines[ran].Length;
 
-		string texto4=string.Empty;
-		string texto3=string.Empty;
-		string texto2=string.Empty;
-		string texto1=string.Empty;
-
-		string cita4=texto4;
-		string cita3=texto3;
-        string cita2=texto2;
-		string cita1=texto1;
+		string cita4=string.Empty;
+		string cita3=string.Empty;
+        string cita2=string.Empty;
+		string cita1=string.Empty;
 
 		bool linea2=false, linea3=false;
 
@@ -166,21 +160,9 @@ public class Quotes : MonoBehaviour
 				}
 				
 			}
-            else if (!linea3 && cita3.Length + words[i].Length + 1 < l)
+            else if (!linea3 && cita2.Length + words[i].Length + 1 < l)
 			{
 			    linea2=true;
-				if (string.IsNullOrEmpty(cita3))
-				{
-					cita3 = words[i];
-				}
-				else
-				{
-				    cita3 = cita3 + " " + words[i];
-				}
-			}
-            else if ((cita2.Length + words[i].Length + 1 < l))
-			{
-			    linea3 = true;
 				if (string.IsNullOrEmpty(cita2))
 				{
 					cita2 = words[i];
@@ -188,6 +170,18 @@ public class Quotes : MonoBehaviour
 				else
 				{
 				    cita2 = cita2 + " " + words[i];
+				}
+			}
+            else if ((cita3.Length + words[i].Length + 1 < l))
+			{
+			    linea3 = true;
+				if (string.IsNullOrEmpty(cita3))
+				{
+					cita3 = words[i];
+				}
+				else
+				{
+				    cita3 = cita3 + " " + words[i];
 				}
 			}
 			else
@@ -219,16 +213,16 @@ public class Quotes : MonoBehaviour
 		{
             cita4 = cita4 + "''";
 		}
-        else if (!string.IsNullOrEmpty(cita2))
+        else if (!string.IsNullOrEmpty(cita3))
 		{
-            cita2 = cita2 + "''";
+            cita3 = cita3 + "''";
 			// These are absolute world y values that centre the used lines.
 			pos1.y = 0.8f;
 			pos2.y = 0.2f;
 			pos3.y = -0.4f;
 			
-		}else if (!string.IsNullOrEmpty(cita3)){
-            cita3 = cita3 + "''";
+		}else if (!string.IsNullOrEmpty(cita2)){
+            cita2 = cita2 + "''";
 			pos1.y = 0.6f;
 			pos2.y = -0.1f;
 		}
@@ -244,8 +238,8 @@ public class Quotes : MonoBehaviour
 
 		//Assign the random quote into the text mesh
         mesh1.text = "''" + cita1;
-        mesh2.text = cita3;
-        mesh3.text = cita2;
+        mesh2.text = cita2;
+        mesh3.text = cita3;
         mesh4.text = cita4;
     }
 

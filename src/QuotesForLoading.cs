@@ -25,7 +25,7 @@ public class QuotesForLoading : MonoBehaviour {
 		string[] stringpart;
 		string[] lines;
 		string stringpart1 = string.Empty, stringpart2 = string.Empty, stringpart3 = string.Empty;
-		string stringpart4 = string.Empty, stringpartN = string.Empty;
+		string stringpartN = string.Empty;
 		bool goPart2 = false, goPart3 = false;
 		int chars = 35, linePointer = 0;
 		// Every line of the quotes file is one quote, with an optional author after '|'. A

@@ -65,7 +65,7 @@ public class ShowHideMenu : MonoBehaviour
 		case Direction.UP:
 			// Up and down hide three half-heights from the camera centre. Left and right use
 			// 2·size·width/height, one full screen width: size 5 at 16:9 gives about 17.8 units.
-			hidePosY = Camera.main.camera.orthographicSize*3 + Camera.main.transform.position.y;
+			hidePosY = Camera.main.orthographicSize*3 + Camera.main.transform.position.y;
 			pos = new Vector3(
 				camera.transform.position.x,
 				hidePosY,
@@ -74,7 +74,7 @@ public class ShowHideMenu : MonoBehaviour
 			break;
 			
 		case Direction.DOWN:
-			hidePosY = -Camera.main.camera.orthographicSize *3 + Camera.main.transform.position.y;
+			hidePosY = -Camera.main.orthographicSize *3 + Camera.main.transform.position.y;
 			pos = new Vector3(
 				camera.transform.position.x, 
 				hidePosY,
@@ -83,7 +83,7 @@ public class ShowHideMenu : MonoBehaviour
 			break;
 			
 		case Direction.LEFT:
-			hidePosX = -(Camera.main.camera.orthographicSize*2*Screen.width/Screen.height) + Camera.main.transform.position.x;
+			hidePosX = -(Camera.main.orthographicSize*2*Screen.width/Screen.height) + Camera.main.transform.position.x;
 			pos = new Vector3(
 				hidePosX,
 				camera.transform.position.y,
@@ -92,7 +92,7 @@ public class ShowHideMenu : MonoBehaviour
 			break;
 			
 		case Direction.RIGHT:
-			hidePosX = Camera.main.camera.orthographicSize*2*Screen.width/Screen.height + Camera.main.transform.position.x;
+			hidePosX = Camera.main.orthographicSize*2*Screen.width/Screen.height + Camera.main.transform.position.x;
 			pos = new Vector3(
 				hidePosX,
 				camera.transform.position.y,

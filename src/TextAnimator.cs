@@ -31,7 +31,7 @@ public class TextAnimator : MonoBehaviour {
 	/// </summary>
 	IEnumerator TextAnimation(){
 		while(i < txt.Length){
-			yield return new WaitForSeconds(1.0f/(float)lettersBySecond);
+			yield return new WaitForSeconds(1.0f/lettersBySecond);
 			txtMesh.text = txtMesh.text + txt.Substring(i++,1);
 		}
 

@@ -31,7 +31,7 @@ public class WorldMapDrag : MonoBehaviour {
 	void Start () {
 		// Half the visible width in world units, which is the orthographic size times the aspect
 		// ratio.
-		cameraWidth = Camera.main.camera.orthographicSize * Screen.width / Screen.height;
+		cameraWidth = Camera.main.orthographicSize * Screen.width / Screen.height;
 		
 		limit = map.GetComponent<SpriteRenderer>().bounds.max.x;
 		

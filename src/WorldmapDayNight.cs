@@ -11,7 +11,7 @@ public class WorldmapDayNight : MonoBehaviour
 		//night to day
 		if (hour >= 4 && hour <= 9){
 			// Example: at hour 4 the alpha is 1, full night, and at hour 9 it is 0.
-			color.a = ((float)9 - hour)/5;
+			color.a = (9f - hour)/5;
 		}
 		//day
 		else if (hour >= 10 && hour <= 16) {
@@ -20,7 +20,7 @@ public class WorldmapDayNight : MonoBehaviour
 		//day to night
 		else if (hour >= 17 && hour <= 21) {
 			// Example: at hour 17 the alpha is 0 and at hour 21 it is 1.
-			color.a = ((float)hour - 17  )/4;
+			color.a = (hour - 17f)/4;
 		}
 		//night
 		else {
