@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J20 enemy presentations, J23 hero stats and barricades, J25 enemies that shoot.
+// Enemy presentations, hero stats and barricades, enemies that shoot.
 public class CombatTests : GameTest
 {
 	LevelScene level;

@@ -4,7 +4,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// J1: the development lock in front of scene 1.
+// The development lock in front of scene 1.
 public class DevelopmentLockTests : GameTest
 {
 	DevelopmentLock Start()

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J19-J31: a campaign level built as its scene holds it (example/LevelScene.cs).
+// A campaign level built as its scene holds it (example/LevelScene.cs).
 public class LevelTests : GameTest
 {
 	LevelScene level;

@@ -2,7 +2,7 @@ using Soomla.Store;
 using UnityEngine;
 using Xunit;
 
-// J33 and J34 resistance, J35 Clean Da City.
+// Resistance and Clean Da City.
 public class ModeTests : GameTest
 {
 	LevelScene level;

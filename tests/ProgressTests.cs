@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// J7 main menu, J10 level lock and panel, J38 statistics, J39 language, J40 saving and loading.
+// Main menu, level lock and panel, statistics, language, saving and loading.
 public class ProgressTests : GameTest
 {
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J36 sharing a score on Facebook, J37 the screenshot it uploads.
+// Sharing a score on Facebook, and the screenshot it uploads.
 public class ShareTests : GameTest
 {
 	FBShareScore share;

@@ -2,8 +2,8 @@ using Soomla.Store;
 using UnityEngine;
 using Xunit;
 
-// J11 starting a level, J12 the hero line-up, J13 the objects, J14 buying and the shortfall popup,
-// J15 the store tutorial, J16 lettuce packs, J17 No Ads, J18 video ads.
+// Starting a level, the hero line-up, the objects, buying and the shortfall popup, the store
+// tutorial, lettuce packs, No Ads, video ads.
 public class StoreTests : GameTest
 {
 	ActiveStore store;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J32: the tutorial level, its first stages, with the level scene's buttons and tiles.
+// The tutorial level, its first stages, with the level scene's buttons and tiles.
 public class TutorialTests : GameTest
 {
 	LevelScene level;
